@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using CANFDCOM_Pro;
 
-namespace Write_Demo {
+namespace CANFDCOM_Pro.Write_Demo {
 
     public partial class CANFDCOM_Pro_Form : Form {
 

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Write_Demo
+namespace CANFDCOM_Pro.Write_Demo
 {
     public partial class CANFDCOM_Pro_Form : Form
     {

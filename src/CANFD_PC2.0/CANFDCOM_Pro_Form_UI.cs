@@ -3,7 +3,7 @@
 #pragma warning disable CS1587 // XML comment is not placed on a valid language element
 #pragma warning restore CS1587 // XML comment is not placed on a valid language element
 
-namespace Write_Demo
+namespace CANFDCOM_Pro.Write_Demo
 {
     using CANFDCOM_Pro;
     using CANFDCOM_Pro.board_cfg;

@@ -2,7 +2,7 @@ using CANFDCOM_Pro;
 using System.Windows.Forms;
 using CANFDCOM_Pro.Common.lang;
 
-namespace Write_Demo
+namespace CANFDCOM_Pro.Write_Demo
 {
     /****************************************************
      * 类名：CANFDCOM_Pro_Form

@@ -6,7 +6,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace Write_Demo
+namespace CANFDCOM_Pro.Write_Demo
 {
     public partial class CANFDCOM_Pro_Form : Form
     {
@@ -188,12 +188,12 @@ namespace Write_Demo
                         case 0:
                             i = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, false);
                             can.filter[index].en_frametype_maskid = (uint)i;
-                            dgv_can_filters.Rows[index].Cells[1].Value = Lang_Param_Common.type_1;
+                            dgv_can_filters.Rows[index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[0];
                             break;
                         default:
                             i = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, true);
                             can.filter[index].en_frametype_maskid = (uint)i;
-                            dgv_can_filters.Rows[index].Cells[1].Value = Lang_Param_Common.type_2;
+                            dgv_can_filters.Rows[index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[1];
                             break;
                     }
 

@@ -8,9 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CANFDCOM_Pro.tool;
-using CANFDCOM_Pro.stu;
 using System.Collections;
-using static CANFDCOM_Pro.Can_interface;
 using static CANFDCOM_Pro.tool.FormatConvert;
 using System.Web;
 

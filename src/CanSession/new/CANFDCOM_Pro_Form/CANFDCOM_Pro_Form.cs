@@ -16,7 +16,7 @@ using CANFDCOM_Pro.Common.lang;
 using CANFDCOM_Pro.board_cfg;
 using System.Text;
 using System.IO.Compression;
-namespace Write_Demo
+namespace CANFDCOM_Pro.Write_Demo
 {
     public partial class CANFDCOM_Pro_Form : Form
     {
