@@ -124,7 +124,7 @@ namespace CANFDCOM_Pro.Tests
                 try
                 {
                     w.Connect(dev);
-                    dev.Stop();
+                    dev.Pause();
                     w.Click("btn_get_info");
                     Assert.Equal(CANFDCOM_Pro_Form.langParent.Prompt_text_10, w.Status);
                     w.Click("btn_save_info");

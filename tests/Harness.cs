@@ -164,7 +164,9 @@ namespace CANFDCOM_Pro.Tests
             return false;
         }
 
-        /// <summary>Ends the stand-in: the device no longer answers.</summary>
+        /// <summary>Stops the stand-in's process: the port stays, but the device no longer answers.</summary>
+        public void Pause() => Process.Start("kill", "-STOP " + proc.Id).WaitForExit();
+
         public void Stop()
         {
             try { proc.Kill(); proc.WaitForExit(); } catch (Exception) { }
