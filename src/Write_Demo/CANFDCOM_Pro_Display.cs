@@ -190,6 +190,8 @@ namespace CANFDCOM_Pro.Write_Demo
                 UtilParam.langCur = 0;
             }
             lang_switch_m();
+            tsm_chinese_convert.Enabled = UtilParam.langCur == 1;
+            tsm_english_convert.Enabled = UtilParam.langCur == 0;
         }
         /****************************************************
          * 方法名：tsm_soft_update_Click
