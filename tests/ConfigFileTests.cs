@@ -7,7 +7,7 @@ namespace CANFDCOM_Pro.Tests
 {
     public class ConfigFileTests
     {
-        const string Template = "56312E39FFFFFFFF5543414E46442D313030450020231012F10F1333A0A69A820C29192AAA0101020200010000C20100080101000000000000000000000000000000000000000000000000000100000000000000020000000000000003000000000000000400000000000000050000000000000006000000000000000700000000000000080000000000000009000000000000000A000000000000000B000000000000000C000000000000000D0000000001000000000000";
+        internal const string Template = "56312E39FFFFFFFF5543414E46442D313030450020231012F10F1333A0A69A820C29192AAA0101020200010000C20100080101000000000000000000000000000000000000000000000000000100000000000000020000000000000003000000000000000400000000000000050000000000000006000000000000000700000000000000080000000000000009000000000000000A000000000000000B000000000000000C000000000000000D0000000001000000000000";
 
         static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), "cfg_" + System.Guid.NewGuid().ToString("N").Substring(0, 8) + ext);
 
@@ -37,6 +37,11 @@ namespace CANFDCOM_Pro.Tests
                     w.ClickLater("btn_import_set_info");
                     Ui.AnswerFileDialog(shortFile);
                     Assert.Equal(CANFDCOM_Pro_Form.langParent.Prompt_text_30, Ui.AnswerMessageBox());
+
+                    File.WriteAllText(shortFile, new string('Z', Template.Length));
+                    w.ClickLater("btn_import_set_info");
+                    Ui.AnswerFileDialog(shortFile);
+                    Assert.True(Ui.Until(() => w.C("lb_status").Text == CANFDCOM_Pro_Form.langParent.Prompt_text_27), w.Status);
                 }
                 finally { w.Done(); }
             }

@@ -101,11 +101,12 @@ namespace CANFDCOM_Pro.Tests
         }
 
         [Fact]
-        public void Device_buttons_while_not_connected_say_so()
+        public void Device_buttons_while_not_connected_say_so_in_the_current_language()
         {
             var w = new MainWindow();
             try
             {
+                w.Click("btn_lang_switch");
                 foreach (var button in new[] { "btn_get_info", "btn_save_info", "btn_reset", "btn_factory" })
                 {
                     w.Click(button);

@@ -454,7 +454,7 @@ namespace CANFDCOM_Pro.Write_Demo {
             if (UtilParam.conStatus == UtilParam.connectSt.close) {
                 this.Invoke(new Action(() => {
                     lb_status.Text = "";
-                    lb_status.Text = "设备未连接!";
+                    lb_status.Text = langParent.Prompt_text_21;
                     lb_status.ForeColor = Color.Red;
                 }));
                 show_status_str = "";
