@@ -8,7 +8,7 @@ namespace CANFDCOM_Pro.Tests
     public class SettingsTests
     {
         /// <summary>Child process: sets the port, upgrade file and language, then closes the window with its × label.</summary>
-        public static void Main(string[] args)
+        static void Main(string[] args)
         {
             Directory.SetCurrentDirectory(args[0]);
             var w = new MainWindow();
