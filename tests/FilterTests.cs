@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CANFDCOM_Pro.Write_Demo;
 using Xunit;
@@ -19,11 +20,13 @@ namespace CANFDCOM_Pro.Tests
             w.Set("txt_filter_maskid", mask);
         }
 
+        /// <summary>A mouse click on the row's frame-type cell, through the grid's own mouse handling.</summary>
         static void ClickRow(MainWindow w, int i) => Ui.Do(() =>
         {
-            Grid(w).ClearSelection();
-            Grid(w).Rows[i].Selected = true;
-            w.Call("dgv_can_filters_CellClick", Grid(w), new DataGridViewCellEventArgs(1, i));
+            var cell = Grid(w).GetCellDisplayRectangle(1, i, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            foreach (var handler in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(w), new object[] { handler == "OnClick" ? EventArgs.Empty : e });
         });
 
         [Fact]

@@ -537,6 +537,9 @@ namespace CANFDCOM_Pro.Write_Demo {
 
         private void dgv_can_filters_CellClick(object sender, DataGridViewCellEventArgs e) {
             try {
+                //Mono 在选中行改变之前触发 CellClick，先选中所点的行
+                dgv_can_filters.ClearSelection();
+                dgv_can_filters.Rows[e.RowIndex].Selected = true;
                 foreach (DataGridViewRow one in dgv_can_filters.SelectedRows) {
                     int index = one.Index;
                     string str_canft = (string)dgv_can_filters.Rows[index].Cells[1].Value.ToString();
