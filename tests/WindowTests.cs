@@ -34,6 +34,7 @@ namespace CANFDCOM_Pro.Tests
                     Assert.True(Ui.Do(() => Menu("tsm_chinese_convert").Enabled));
                     Assert.Equal(en.lb_title + "(" + UtilParam.Ver + ")", w.Text("lb_title"));
                     Assert.Equal(en.btn_can_filter_add, w.Text("btn_can_filter_add"));
+                    Assert.Equal(en.btn_con_2, w.Text("btn_con"));
                     Assert.Equal(en.gb_uart_param_set_h_str, w.Text("gb_uart_param_set"));
                     Assert.Equal(en.filter_z_type_cls, Ui.Do(() => w.Get<DataGridViewColumn>("filter_z_type_cls").HeaderText));
                     Assert.Equal(en.tsm_about_menu, Ui.Do(() => Menu("tsm_about_menu").Text));

@@ -88,7 +88,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 this.lb_filter_tyle.Text = langParent.lb_filter_tyle;
                 this.lb_filter_filterId.Text = langParent.lb_filter_filterId;
                 this.lb_filter_maskid.Text = langParent.lb_filter_maskid;
-                this.btn_con.Text = langParent.btn_con;
+                this.btn_con.Text = UtilParam.conStatus == 1 ? langParent.btn_con_2 : langParent.btn_con;
                 this.btn_import_set_info.Text = langParent.btn_import_set_info;
                 this.btn_export_set_info.Text = langParent.btn_export_set_info;
                 this.btn_calculator.Text = langParent.btn_calculator;
