@@ -167,14 +167,9 @@ namespace CANFDCOM_Pro.Tests
         /// <summary>Stops the stand-in's process: the port stays, but the device no longer answers.</summary>
         public void Pause() => Process.Start("kill", "-STOP " + proc.Id).WaitForExit();
 
-        public void Stop()
-        {
-            try { proc.Kill(); proc.WaitForExit(); } catch (Exception) { }
-        }
-
         public void Dispose()
         {
-            Stop();
+            try { proc.Kill(); proc.WaitForExit(); } catch (Exception) { }
             File.Delete(Path);
         }
 
