@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CANFDCOM_Pro.Write_Demo;
 using Xunit;
@@ -20,17 +21,41 @@ namespace CANFDCOM_Pro.Tests
                 try
                 {
                     w.Connect(dev);
-                    string file = TempFile(".ini");
+                    var custom = (CheckBox)w.C("cb_can_self_flag_cust");
+                    Ui.Do(() =>
+                    {
+                        ((ComboBox)w.C("com_parityBits_set")).SelectedIndex = 1;
+                        custom.Checked = true;
+                        w.Call("cb_can_self_flag_cust_Click", custom, System.EventArgs.Empty);
+                    });
+                    w.Click("btn_save_info");
+                    string[] files = { TempFile(".ini"), TempFile(".ini") };
+                    string file = files[0];
                     w.ClickLater("btn_export_set_info");
                     Ui.AnswerFileDialog(file);
                     Assert.True(Ui.Until(() => w.C("lb_status").Text == CANFDCOM_Pro_Form.langParent.Prompt_text_24 + file + " ."), w.Status);
-                    Assert.Equal(Template, File.ReadAllText(file));
+                    Assert.Equal("03", File.ReadAllText(file).Substring(100, 2));
 
+                    Ui.Do(() =>
+                    {
+                        ((ComboBox)w.C("com_parityBits_set")).SelectedIndex = 0;
+                        custom.Checked = false;
+                        w.Call("cb_can_self_flag_cust_Click", custom, System.EventArgs.Empty);
+                    });
                     w.Set("cmb_baud_set", "9600");
                     w.ClickLater("btn_import_set_info");
                     Ui.AnswerFileDialog(file);
                     Assert.True(Ui.Until(() => w.C("lb_status").Text == CANFDCOM_Pro_Form.langParent.Prompt_text_32), w.Status);
                     Assert.Equal("115200", w.Text("cmb_baud_set"));
+                    Assert.Equal("ODD", w.Text("com_parityBits_set"));
+                    Assert.True(Ui.Do(() => w.C("txt_can_custom_baud_val").Enabled && w.C("btn_can_paste").Enabled));
+                    w.ClickLater("btn_export_set_info");
+                    Ui.AnswerFileDialog(files[1]);
+                    Assert.True(Ui.Until(() => w.C("lb_status").Text == CANFDCOM_Pro_Form.langParent.Prompt_text_24 + files[1] + " ."), w.Status);
+                    Assert.Equal(File.ReadAllText(file), File.ReadAllText(files[1]));
+                    w.Click("btn_save_info");
+                    Assert.True(Ui.Until(() => dev.Lines.Count(l => l.StartsWith("commit:")) == 2));
+                    Assert.Contains("parity 3,", dev.Lines.Last(l => l.StartsWith("commit:")));
 
                     string shortFile = TempFile(".ini");
                     File.WriteAllText(shortFile, "00112233");

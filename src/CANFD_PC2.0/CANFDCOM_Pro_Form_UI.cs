@@ -514,12 +514,12 @@ namespace CANFDCOM_Pro.Write_Demo
                         this.bOARD_CFG_Type.uart.stopbits = 1;
                     }
 
-                    if (this.bOARD_CFG_Type.uart.parity == 'N' || this.bOARD_CFG_Type.uart.parity == 'E' || this.bOARD_CFG_Type.uart.parity == 'D')
+                    if (this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_NONE || this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_EVEN || this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_ODD)
                     {
                     }
                     else
                     {
-                        this.bOARD_CFG_Type.uart.parity = (byte)'N';
+                        this.bOARD_CFG_Type.uart.parity = UtilParam.PARITY_NONE;
                     }
 
 
@@ -527,15 +527,15 @@ namespace CANFDCOM_Pro.Write_Demo
                     com_dataBits_set.Text = "" + this.bOARD_CFG_Type.uart.databits;
 
                     com_stopBits_set.SelectedIndex = this.bOARD_CFG_Type.uart.stopbits - 1;
-                    if (this.bOARD_CFG_Type.uart.parity == 'N')
+                    if (this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_NONE)
                     {
                         com_parityBits_set.SelectedIndex = 0;
                     }
-                    else if (this.bOARD_CFG_Type.uart.parity == 'D')
+                    else if (this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_ODD)
                     {
                         com_parityBits_set.SelectedIndex = 1;
                     }
-                    else if (this.bOARD_CFG_Type.uart.parity == 'E')
+                    else if (this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_EVEN)
                     {
                         com_parityBits_set.SelectedIndex = 2;
                     }
@@ -753,6 +753,7 @@ namespace CANFDCOM_Pro.Write_Demo
 
                         dgv_can_filters.FirstDisplayedScrollingRowIndex = dgv_can_filters.Rows.Count - 1;
                     }
+                    cb_can_self_flag_cust_default();
 
                     if (model.IndexOf("RCANFD") != -1)
                     {
