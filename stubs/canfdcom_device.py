@@ -44,6 +44,7 @@ def say(text):
 class Device:
     def __init__(self, model):
         self.factory = bytearray(TEMPLATE)
+        self.factory[4:8] = b"V2.0"   # firmware version (soft_ver), in the form of the boot version
         if model is not None:
             self.factory[8:20] = model.encode("ascii").ljust(12, b"\0")
         self.store = bytearray(self.factory)

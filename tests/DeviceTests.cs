@@ -22,7 +22,7 @@ namespace CANFDCOM_Pro.Tests
                     Assert.Equal(CANFDCOM_Pro_Form.langParent.Prompt_text_13, w.Status);
                     Assert.Equal("ZALDETEC-UCANFD-100E", w.Text("txt_model"));
                     Assert.Equal("V1.9", w.Text("txt_boot"));
-                    Assert.EndsWith("(20231012)", w.Text("txt_soft_version"));
+                    Assert.Equal("V2.0(20231012)", w.Text("txt_soft_version"));
                     Assert.Equal("33130FF1DFC6DF9D", w.Text("txt_serial_number"));
                     Assert.Equal("115200", w.Text("cmb_baud_set"));
                     Assert.Equal("8", w.Text("com_dataBits_set"));
