@@ -67,19 +67,38 @@ namespace CANFDCOM_Pro.Tests
             });
         }
 
-        /// <summary>Waits for a file dialog, types the file name in it and presses its Open/Save button.</summary>
-        public static void AnswerFileDialog(string path, int ms = 10000)
+        /// <summary>Waits for a file dialog and returns the FileDialog behind it.</summary>
+        static object WaitFileDialog(int ms)
         {
             Form dlg = null;
             Until(() => (dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm")) != null, ms);
             Assert.NotNull(dlg);
+            return Do(() => dlg.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg));
+        }
+
+        static T DialogField<T>(object fd, string name) => (T)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+
+        /// <summary>Waits for a file dialog, types the file name in it and presses its Open/Save button.</summary>
+        public static void AnswerFileDialog(string path, int ms = 10000)
+        {
+            object fd = WaitFileDialog(ms);
             Do(() =>
             {
-                object fd = dlg.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-                var t = typeof(FileDialog);
-                ((ComboBox)t.GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = path;
-                ((Button)t.GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+                DialogField<ComboBox>(fd, "fileNameComboBox").Text = path;
+                DialogField<Button>(fd, "openSaveButton").PerformClick();
             });
+        }
+
+        /// <summary>Waits for a file dialog, opens the folder in its file view, returns the names it lists once its subfolder "sub" is shown, and cancels it.</summary>
+        public static string[] FileDialogList(string dir)
+        {
+            object fd = WaitFileDialog(10000);
+            var view = DialogField<ListView>(fd, "mwfFileView");
+            Do(() => view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, dir }));
+            string[] names = null;
+            Until(() => (names = view.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()).Contains("sub"));
+            Do(() => DialogField<Button>(fd, "cancelButton").PerformClick());
+            return names;
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,6 +41,12 @@ namespace CANFDCOM_Pro.Tests
                     Assert.Equal(en.tsm_about_menu, Ui.Do(() => Menu("tsm_about_menu").Text));
                     Assert.Equal(en.MODE_CONVERT_INIT_LIST[0], ModeItem());
                     Assert.Equal(en.CAN_TX_FT_INIT_LIST[0], FrameType());
+                    string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dlg_" + Guid.NewGuid().ToString("N").Substring(0, 8), "sub")).Parent.FullName;
+                    File.WriteAllText(Path.Combine(dir, "a.ini"), "");
+                    w.ClickLater("btn_export_set_info");
+                    Assert.Contains("a.ini", Ui.FileDialogList(dir));
+                    w.ClickLater("btn_import_set_info");
+                    Assert.Contains("a.ini", Ui.FileDialogList(dir));
 
                     Ui.Do(() => Menu("tsm_chinese_convert").PerformClick());
                     Assert.Equal(zh.btn_can_filter_add, w.Text("btn_can_filter_add"));

@@ -273,14 +273,14 @@ namespace CANFDCOM_Pro.Common.lang
             Prompt_text_21 = "Device Disconn!";
 
             Prompt_text_22 = "Select File";
-            Prompt_text_23 = "All Files (.)|.|INI|*.ini";
+            Prompt_text_23 = "All Files (*.*)|*.*|INI|*.ini";
             Prompt_text_24 = "Export Done, File Exported to ";
             Prompt_text_25 = "Export Err!";
 
             Prompt_text_26 = "Err, Len Mismatch!";
             Prompt_text_27 = "Conversion Err, Check data format!";
             Prompt_text_28 = "Read Device Info!";
-            Prompt_text_29 = "ini|.ini|All Files (.)|.*";
+            Prompt_text_29 = "ini|*.ini|All Files (*.*)|*.*";
 
             Prompt_text_30 = "Err, Len Mismatch!";
             Prompt_text_31 = "Read Done.";
