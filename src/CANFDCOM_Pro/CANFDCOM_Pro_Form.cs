@@ -320,7 +320,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 bIT30 = Util.set_bit(bIT30, 4, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3])) == UtilParam.BIT_GET[3] ? true : false));
                 c15[0] = bIT30;
                 int itAM = BitConverter.ToUInt16(c15, 0);
-                if (itAM > UtilParam.DATA_BAUD_INT_ARR.Length)
+                if (itAM >= UtilParam.DATA_BAUD_INT_ARR.Length)
                 {
                     itAM = 0;
                 }

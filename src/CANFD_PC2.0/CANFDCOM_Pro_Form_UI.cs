@@ -303,7 +303,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         0);
                     byte_usbData0[0] = usbData1; //低字节
                     int baud_data_index = BitConverter.ToUInt16(byte_usbData0, 0);
-                    if (baud_data_index > UtilParam.DATA_BAUD_INT_ARR.Length)
+                    if (baud_data_index >= UtilParam.DATA_BAUD_INT_ARR.Length)
                     {
                         baud_data_index = 0;
                     }
@@ -470,8 +470,10 @@ namespace CANFDCOM_Pro.Write_Demo
                     sr.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
 
 
@@ -657,7 +659,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         0);
                     byte_usbData0[0] = usbData1; //低字节
                     int baud_data_index = BitConverter.ToUInt16(byte_usbData0, 0);
-                    if (baud_data_index > UtilParam.DATA_BAUD_INT_ARR.Length)
+                    if (baud_data_index >= UtilParam.DATA_BAUD_INT_ARR.Length)
                     {
                         baud_data_index = 0;
                     }
