@@ -141,7 +141,7 @@ namespace CANFDCOM_Pro
             Timing best = null;
             for (int brp = 1; brp <= 1023; brp++)
             {
-                if (clock * 1000000.0 / brp / (sjw + 2) < want * (1 - err / 100.0))
+                if (clock * 1000000.0 / brp / 3 < want * (1 - err / 100.0))
                 {
                     break;//BRP 再大波特率只会更低
                 }
@@ -151,12 +151,12 @@ namespace CANFDCOM_Pro
                 {
                     for (int tseg2 = 1; tseg2 <= maxTseg2; tseg2++)
                     {
-                        double speed = clock * 1000000.0 / brp / (sjw + tseg1 + tseg2);
+                        double speed = clock * 1000000.0 / brp / (1 + tseg1 + tseg2);
                         if (Math.Abs(speed - want) / want > err / 100.0)
                         {
                             continue;
                         }
-                        double smp = (double)(sjw + tseg1) / (double)(sjw + tseg1 + tseg2) * 100;
+                        double smp = (double)(1 + tseg1) / (double)(1 + tseg1 + tseg2) * 100;
                         //先比采样点偏差，再比波特率偏差（舍入后比较，避免浮点误差）
                         if (cur == null || Math.Round(Math.Abs(smp - smpRec), 6) < Math.Round(Math.Abs(cur.smp - smpRec), 6)
                             || (Math.Round(Math.Abs(smp - smpRec), 6) == Math.Round(Math.Abs(cur.smp - smpRec), 6)

@@ -201,6 +201,12 @@ namespace CANFDCOM_Pro.Write_Demo
             }
             catch (Exception)
             {
+                this.Invoke(new System.Action(() =>
+                {
+                    lb_status.Text = "";
+                    lb_status.Text = langParent.Prompt_text_36;
+                    lb_status.ForeColor = Color.Red;
+                }));
             }
         }
 
@@ -458,9 +464,9 @@ namespace CANFDCOM_Pro.Write_Demo
                     data_sjw = data_sjw + 1;
                     int data_BRP = bOARD_CFG_Type.can0.baud.data_BRP;
 
-                    double data_settingspeed_arbit = 60000000.0 / arbit_BRP / (arbitration_sjw + arbitration_tseg1 + arbitration_tseg2);
+                    double data_settingspeed_arbit = 60000000.0 / arbit_BRP / (1 + arbitration_tseg1 + arbitration_tseg2);
                     data_settingspeed_arbit = (Math.Floor(data_settingspeed_arbit) / 1000.0);///实际仲裁域
-                    double data_samplingpoint_arbit = (double)(arbitration_sjw + arbitration_tseg1) / (double)(arbitration_sjw + arbitration_tseg1 + arbitration_tseg2) * 100;
+                    double data_samplingpoint_arbit = (double)(1 + arbitration_tseg1) / (double)(1 + arbitration_tseg1 + arbitration_tseg2) * 100;
                     data_samplingpoint_arbit = Math.Round(data_samplingpoint_arbit, 2);
                     data_samplingpoint_arbit = Math.Round(data_samplingpoint_arbit, 3);////实际仲裁域采样点
 
@@ -518,9 +524,9 @@ namespace CANFDCOM_Pro.Write_Demo
                     statistic_data = FormatConvert.intToBytes(data_tseg2);
                     setparam_data += FormatConvert.ByteToHexStr(statistic_data, 1).PadLeft(2, '0');
 
-                    double data_settingspeed_data = 60000000.0 / data_BRP / (data_sjw + data_tseg1 + data_tseg2);
+                    double data_settingspeed_data = 60000000.0 / data_BRP / (1 + data_tseg1 + data_tseg2);
                     data_settingspeed_data = (Math.Floor(data_settingspeed_data) / 1000.0);///实际数据域
-                    double data_samplingpoint_data = (double)(data_sjw + data_tseg1) / (double)(data_sjw + data_tseg1 + data_tseg2) * 100;
+                    double data_samplingpoint_data = (double)(1 + data_tseg1) / (double)(1 + data_tseg1 + data_tseg2) * 100;
                     data_samplingpoint_data = Math.Round(data_samplingpoint_data, 2);
                     data_samplingpoint_data = Math.Round(data_samplingpoint_data, 3);////实际数据域采样点
 
