@@ -327,7 +327,7 @@ namespace CANFDCOM_Pro
                             {
                                 Byte[] recv_frame = new Byte[usb_recv_len];
                                 serial_.Read(recv_frame, 0, usb_recv_len);
-                                for (int i = 0; i < usb_recv_len; i++)
+                                for (int i = 0; i < usb_recv_len && i < back_data.Length; i++)
                                 {
                                     back_data[i] = recv_frame[i];
                                 }
@@ -353,7 +353,7 @@ namespace CANFDCOM_Pro
                             {
                                 Byte[] recv_frame = new Byte[usb_recv_len];
                                 serial_.Read(recv_frame, 0, usb_recv_len);
-                                for (int i = 0; i < usb_recv_len; i++)
+                                for (int i = 0; i < usb_recv_len && i < back_data.Length; i++)
                                 {
                                     back_data[i] = recv_frame[i];
                                 }
@@ -735,7 +735,7 @@ namespace CANFDCOM_Pro
                                 {
                                     break;
                                 }
-                                step = STEP_CFG_A_CMD_FIRMWARE;
+                                step = progressBar_upg.Maximum > 1 ? STEP_CFG_A_CMD_FIRMWARE : STEP_CFG_A_CMD_LAST_FIRMWARE;
                                 break;
                             }
                         case STEP_CFG_A_CMD_FIRMWARE:
