@@ -277,7 +277,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     //开始写入
                     sw1.Write(str);
                     //清空缓冲区
-                    sw1.Close();
+                    sw1.Flush();
                     f1.Flush();
                     //关闭流
                     f1.Close();
@@ -311,7 +311,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     //开始写入
                     sw1.Write(objStr_1);
                     //清空缓冲区
-                    sw1.Close();
+                    sw1.Flush();
                     f1.Flush();
                     //关闭流
                     f1.Close();
@@ -325,7 +325,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     f3.Close();
                 }
             }
-            catch (Exception msg) { }
+            catch (Exception msg) { System.Console.WriteLine("异常" + msg.Message); }
 
             System.Diagnostics.Process.GetCurrentProcess().Kill();
         }

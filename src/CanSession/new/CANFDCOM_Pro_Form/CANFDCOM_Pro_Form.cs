@@ -301,7 +301,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 {
                     cmb_com.Items.Add(ports);
                 }
-                if (cPorts.Length > 1)
+                if (cPorts.Length > 0)
                 {
                     cmb_com.SelectedIndex = 0;
                 }
@@ -343,7 +343,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     sr1.Close();
                 }
                 catch (Exception) { }
-                finally { }
+                finally { sr1?.Close(); }
                 if (!key1.Equals(""))
                 {
                     string textBoxMark;
