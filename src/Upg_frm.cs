@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
@@ -8,9 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CANFDCOM_Pro.tool;
-using System.Collections;
-using static CANFDCOM_Pro.tool.FormatConvert;
-using System.Web;
+using CANFDCOM_Pro.Write_Demo;
 
 
 namespace CANFDCOM_Pro
@@ -22,11 +19,11 @@ namespace CANFDCOM_Pro
         /// <summary>
         /// 串口参数
         /// </summary>
-        private IList<String> btlist3 = new List<String>();
+        private IList<String> baud_list = new List<String>();
         String cm_p_set_t = "";
         String cm_databit_set_t = "";
         String cm_stopbit_set_t = "";
-        int bord_seri = 0;
+        int baud_rate = 0;
         int count_baud = 0;
 
         /// <summary>
@@ -34,7 +31,7 @@ namespace CANFDCOM_Pro
         /// </summary>
         int model_ts = 0;
         //com_解析界面
-        CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form form1_cur;
+        CANFDCOM_Pro_Form form1_cur;
         ProgressBar progressBar_cur;
         Label lb_st_cur;
         Button btn_upg_cur, btn_stop_cur;
@@ -53,7 +50,7 @@ namespace CANFDCOM_Pro
         byte[] binchar;
         private int check_usb = 0;
         private Thread send_d;
-        private Thread rev_by_my;
+        private Thread rev_thread;
         private int send_step_cur = 0;
         private int send_con_cnt = 0;
         private bool is_upg_m = false;
@@ -62,7 +59,7 @@ namespace CANFDCOM_Pro
         private byte[] usb_recv_frame = new byte[UtilParam.USB_RECV_FRAME_MAX_LEN];
         private int pg_cnt = 0;
         byte[] send_data = new byte[1024];
-        byte step = 0x19;
+        byte step = STEP_CFG_A_UPDATE;
         private const Byte STEP_CFG_A_UPDATE = 0x19;
         private const Byte STEP_CFG_A_CMD_HAND_SHAKE = 0x1A;
         private const Byte STEP_CFG_A_CMD_FIRMWARE = 0x1B;
@@ -82,7 +79,7 @@ namespace CANFDCOM_Pro
         /**
          * 界面
          */
-        public Upg_frm(CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form form1, string can_upg_file_url, ProgressBar progressBar, Label lb_st, Button btn_upg_f, Button btn_stop_f, int mode)
+        public Upg_frm(CANFDCOM_Pro_Form form1, string can_upg_file_url, ProgressBar progressBar, Label lb_st, Button btn_upg_f, Button btn_stop_f, int mode)
         {
             this.InitializeComponent();
             this.TopBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TopBar_MouseDown);
@@ -125,8 +122,8 @@ namespace CANFDCOM_Pro
             else if (UtilParam.cur_stopBits == StopBits.Two)
                 this.cm_stopbit_set.Text = "2";
 
-            btlist3.Add(115200 + "");
-            btlist3.Add(UtilParam.cur_baud + "");
+            baud_list.Add(115200 + "");
+            baud_list.Add(UtilParam.cur_baud + "");
 
 
            
@@ -249,7 +246,7 @@ namespace CANFDCOM_Pro
             try
             {
                 this.serial_.PortName = UtilParam.cur_uart;
-                this.serial_.BaudRate = bord_seri;
+                this.serial_.BaudRate = baud_rate;
 
                 if (cm_p_set_t.Equals("NONE"))
                 {
@@ -279,15 +276,15 @@ namespace CANFDCOM_Pro
 
                 serial_.ReadTimeout = 200;
                 serial_.WriteTimeout = 400;
-                if (rev_by_my != null)
+                if (rev_thread != null)
                 {
-                    if (rev_by_my.IsAlive)
+                    if (rev_thread.IsAlive)
                     {
-                        rev_by_my.Abort();
+                        rev_thread.Abort();
                     }
                 }
-                rev_by_my = new Thread(new ThreadStart(Thread_usb_recv));
-                rev_by_my.Start();
+                rev_thread = new Thread(new ThreadStart(Thread_usb_recv));
+                rev_thread.Start();
                 ser_con = 0;
                 this.serial_.Open();
             }
@@ -297,9 +294,9 @@ namespace CANFDCOM_Pro
                 {
 
 
-                    lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_42;
+                    lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_42;
                     lb_upg_statu.ForeColor = Color.Green;
-                    lb_st_cur.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_42;
+                    lb_st_cur.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_42;
                     lb_st_cur.ForeColor = Color.Green;
 
                 }));
@@ -323,7 +320,7 @@ namespace CANFDCOM_Pro
                         usb_recv_len = serial_.BytesToRead;
                         if (usb_recv_len > 0)
                         {
-                            if ((usb_recv_len >= 23)&&(step!=0x20))
+                            if ((usb_recv_len >= 23)&&(step!=STEP_CFG_A_CMD_KEY_PT100_STATUS))
                             {
                                 Byte[] recv_frame = new Byte[usb_recv_len];
                                 serial_.Read(recv_frame, 0, usb_recv_len);
@@ -332,11 +329,11 @@ namespace CANFDCOM_Pro
                                     back_data[i] = recv_frame[i];
                                 }
 
-                                if (step == 0x19)
+                                if (step == STEP_CFG_A_UPDATE)
                                 {
                                     for (int i = 0; i < usb_recv_len - 3; i++)
                                     {
-                                        if ((recv_frame[i] == 0x68) && (recv_frame[i + 1] == 0x3A) && (recv_frame[i + 2] == 0x5A) && (recv_frame[i + 3] == 0x19))
+                                        if ((recv_frame[i] == 0x68) && (recv_frame[i + 1] == 0x3A) && (recv_frame[i + 2] == 0x5A) && (recv_frame[i + 3] == STEP_CFG_A_UPDATE))
                                         {
                                             is_upg_m = true;
                                             break;
@@ -349,7 +346,7 @@ namespace CANFDCOM_Pro
                                 recv_len = usb_recv_len;
                                 recv_flag = 1;
                             }
-                            else if ((usb_recv_len >= 77) && (step == 0x20))
+                            else if ((usb_recv_len >= 77) && (step == STEP_CFG_A_CMD_KEY_PT100_STATUS))
                             {
                                 Byte[] recv_frame = new Byte[usb_recv_len];
                                 serial_.Read(recv_frame, 0, usb_recv_len);
@@ -381,7 +378,7 @@ namespace CANFDCOM_Pro
                 {
                     return;
                 }
-                Console.WriteLine("length>>>>" + num + ">>>bord:" + bord_seri);
+                Console.WriteLine("length>>>>" + num + ">>>bord:" + baud_rate);
 
                 if ((num == 23))
                 {
@@ -478,13 +475,13 @@ namespace CANFDCOM_Pro
 
             if (txt_file.Text.Equals(""))
             {
-                lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_34;
+                lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_34;
                 lb_upg_statu.ForeColor = Color.Red;
                 return;
             }
             if (cm_serialport.Text.Equals(""))
             {
-                lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_43;
+                lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_43;
                 lb_upg_statu.ForeColor = Color.Red;
             }
             else
@@ -493,13 +490,13 @@ namespace CANFDCOM_Pro
                 cm_databit_set_t = cm_databit_set.Text;
                 cm_stopbit_set_t = cm_stopbit_set.Text;
                 UtilParam.cur_uart = cm_serialport.Text;
-                this.bord_seri = int.Parse(btlist3[btlist3.Count - 1]);
-                count_baud = btlist3.Count - 1;
-                this.lb_upg_statu.Text =  CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_44;
+                this.baud_rate = int.Parse(baud_list[baud_list.Count - 1]);
+                count_baud = baud_list.Count - 1;
+                this.lb_upg_statu.Text =  CANFDCOM_Pro_Form.langParent.Prompt_text_44;
                 this.lb_upg_statu.ForeColor = Color.Blue;
                 if (this.mode_frm == 0)
                 {
-                    lb_st_cur.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_44;
+                    lb_st_cur.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_44;
                     lb_st_cur.ForeColor = Color.Blue;
                 }
 
@@ -527,14 +524,14 @@ namespace CANFDCOM_Pro
 
                 try
                 {
-                    FileStream fileObj111 = new FileStream(txt_file.Text, FileMode.Open, FileAccess.Read);//创建文件流对象
+                    FileStream fileObj = new FileStream(txt_file.Text, FileMode.Open, FileAccess.Read);//创建文件流对象
                     BinaryReader reader = new
-                    BinaryReader(fileObj111, System.Text.Encoding.UTF8);//以UTF-8的编码读取文件
-                    int fileLength = (int)fileObj111.Length;//获取文件长度 
+                    BinaryReader(fileObj, System.Text.Encoding.UTF8);//以UTF-8的编码读取文件
+                    int fileLength = (int)fileObj.Length;//获取文件长度 
                     binchar = reader.ReadBytes(fileLength);//以二进制的方式读取文件
                     reader.Close();
                     UtilParam.is_runing_upg = 1;
-                    step = 0x19;
+                    step = STEP_CFG_A_UPDATE;
                     progressBar_upg.Maximum = (int)Math.Ceiling((double)binchar.Length / 128);
                     progressBar_cur.Maximum = (int)Math.Ceiling((double)binchar.Length / 128);
                     firm_sum = 0;
@@ -549,7 +546,7 @@ namespace CANFDCOM_Pro
                 }
                 catch (Exception ee)
                 {
-                    MessageBox.Show(CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_45);
+                    MessageBox.Show(CANFDCOM_Pro_Form.langParent.Prompt_text_45);
                     btn_stop_Click(null, null);
 
                 }
@@ -592,10 +589,10 @@ namespace CANFDCOM_Pro
                 
                     try
                     {
-                        FileStream fileObj111 = new FileStream(txt_file.Text, FileMode.Open, FileAccess.Read);//创建文件流对象
+                        FileStream fileObj = new FileStream(txt_file.Text, FileMode.Open, FileAccess.Read);//创建文件流对象
                         BinaryReader reader = new
-                        BinaryReader(fileObj111, System.Text.Encoding.UTF8);//以UTF-8的编码读取文件
-                        int fileLength = (int)fileObj111.Length;//获取文件长度 
+                        BinaryReader(fileObj, System.Text.Encoding.UTF8);//以UTF-8的编码读取文件
+                        int fileLength = (int)fileObj.Length;//获取文件长度 
                         binchar = reader.ReadBytes(fileLength);//以二进制的方式读取文件
                         reader.Close();
                         progressBar_upg.Maximum = (int)Math.Ceiling((double)binchar.Length / 128);
@@ -631,7 +628,7 @@ namespace CANFDCOM_Pro
                             UtilParam.is_runing_upg = 0;
                             step = 255;
                         }));
-                        MessageBox.Show(CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_45);
+                        MessageBox.Show(CANFDCOM_Pro_Form.langParent.Prompt_text_45);
                         return;
 
                     }
@@ -658,7 +655,7 @@ namespace CANFDCOM_Pro
             send_data[0] = 0x68;   //head
             send_data[1] = 0x3A;
             send_data[2] = 0x57;
-            send_data[3] = 0x19;
+            send_data[3] = STEP_CFG_A_UPDATE;
             send_data[20] = 0x00;  //按照20字节的加和
             send_data[21] = 0x45;  //尾巴
             send_data[22] = 0x2E;
@@ -666,7 +663,7 @@ namespace CANFDCOM_Pro
 
             while (true)
             {
-                if (this.step == 0x19)
+                if (this.step == STEP_CFG_A_UPDATE)
                 {
                     firm_cur_num = 0;
                     try
@@ -698,7 +695,7 @@ namespace CANFDCOM_Pro
                             {
                                 num = 0;
                                 send_data[2] = 0x57;
-                                send_data[3] = 0x19;
+                                send_data[3] = STEP_CFG_A_UPDATE;
                                 send_data[20] = this.SUM_Check(send_data, 20);
                                 is_upg_m = false;
                                 if (this.Send_Data(send_data, 23) == 0)
@@ -707,10 +704,10 @@ namespace CANFDCOM_Pro
 
                                     if (this.count_baud < 0)
                                     {
-                                        this.count_baud = btlist3.Count - 1;
+                                        this.count_baud = baud_list.Count - 1;
                                     }
-                                    this.bord_seri = int.Parse(btlist3[count_baud]);
-                                    this.serial_.BaudRate = this.bord_seri;
+                                    this.baud_rate = int.Parse(baud_list[count_baud]);
+                                    this.serial_.BaudRate = this.baud_rate;
                                     break;
                                 }
                                 if (is_upg_m)
@@ -723,13 +720,13 @@ namespace CANFDCOM_Pro
                         
                         case STEP_CFG_A_CMD_HAND_SHAKE:
                             {
-                    bord_seri = 115200;
-                    serial_.BaudRate = bord_seri;
+                    baud_rate = 115200;
+                    serial_.BaudRate = baud_rate;
 
                     num = 0;
 
                                 send_data[2] = 0x57;
-                                send_data[3] = 0x1A;
+                                send_data[3] = STEP_CFG_A_CMD_HAND_SHAKE;
                                 send_data[20] = this.SUM_Check(send_data, 20);
                                 if (this.Send_Data(send_data, 23) == 0)
                                 {
@@ -741,7 +738,7 @@ namespace CANFDCOM_Pro
                         case STEP_CFG_A_CMD_FIRMWARE:
                             {
                                 send_data[2] = 0x57;
-                                send_data[3] = 0x1B;
+                                send_data[3] = STEP_CFG_A_CMD_FIRMWARE;
                                 send_data[4] = (byte)firm_cur_num;
                                 send_data[5] = (byte)(firm_cur_num >> 8);
 
@@ -771,12 +768,12 @@ namespace CANFDCOM_Pro
                                     {
                                         this.progressBar_upg.Value = firm_cur_num;
                                         progressBar_cur.Value = firm_cur_num;
-                                        lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_46 + ((firm_cur_num * 100) / progressBar_upg.Maximum)+"%";
+                                        lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_46 + ((firm_cur_num * 100) / progressBar_upg.Maximum)+"%";
                                         lb_upg_statu.ForeColor = Color.Blue;
                                         if (this.mode_frm == 0)
                                         {
 
-                                            lb_st_cur.Text =  CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_46 + ((firm_cur_num * 100) / progressBar_upg.Maximum) + "%";
+                                            lb_st_cur.Text =  CANFDCOM_Pro_Form.langParent.Prompt_text_46 + ((firm_cur_num * 100) / progressBar_upg.Maximum) + "%";
                                             lb_st_cur.ForeColor = Color.Blue;
 
                                         }
@@ -794,7 +791,7 @@ namespace CANFDCOM_Pro
                         case STEP_CFG_A_CMD_LAST_FIRMWARE:
                             {
                                 send_data[2] = 0x57;
-                                send_data[3] = 0x1C;
+                                send_data[3] = STEP_CFG_A_CMD_LAST_FIRMWARE;
                                 send_data[4] = (byte)firm_cur_num;
                                 send_data[5] = (byte)(firm_cur_num >> 8);
 
@@ -824,7 +821,7 @@ namespace CANFDCOM_Pro
                         case STEP_CFG_A_CMD_FIRMWARE_SUM:
                             {
                                 send_data[2] = 0x52;
-                                send_data[3] = 0x1D;
+                                send_data[3] = STEP_CFG_A_CMD_FIRMWARE_SUM;
                                 send_data[20] = this.SUM_Check(send_data, 20);
                                 send_data[21] = 0x45;
                                 send_data[22] = 0x2E;
@@ -833,8 +830,7 @@ namespace CANFDCOM_Pro
 
                                     break;
                                 }
-                                uint firm_sum_back = 0;
-                               firm_sum_back = back_data[7];
+                                uint firm_sum_back = back_data[7];
                                 firm_sum_back <<= 8;
 
                                 firm_sum_back += back_data[6];
@@ -850,19 +846,17 @@ namespace CANFDCOM_Pro
                                 else
                                 {
 
-                                    step = 0x19;
-                                
                                     step = 255;
                                     close_serial();
                                     this.Invoke(new Action(() =>
                                     {
                         
-                                        lb_upg_statu.Text =  CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_47 + ((firm_cur_num * 100) / progressBar_upg.Maximum) + "%";
+                                        lb_upg_statu.Text =  CANFDCOM_Pro_Form.langParent.Prompt_text_47 + ((firm_cur_num * 100) / progressBar_upg.Maximum) + "%";
                                         lb_upg_statu.ForeColor = Color.Red;
                                         if (this.mode_frm == 0)
                                         {
 
-                                            lb_st_cur.Text =  CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_47 + ((firm_cur_num * 100) / progressBar_upg.Maximum) + "%";
+                                            lb_st_cur.Text =  CANFDCOM_Pro_Form.langParent.Prompt_text_47 + ((firm_cur_num * 100) / progressBar_upg.Maximum) + "%";
                                             lb_st_cur.ForeColor = Color.Red;
 
                                         }
@@ -886,7 +880,7 @@ namespace CANFDCOM_Pro
                         case STEP_CFG_A_CMD_FIRMWARE_STATUS:
                             {
                                 send_data[2] = 0x57;
-                                send_data[3] = 0x1E;
+                                send_data[3] = STEP_CFG_A_CMD_FIRMWARE_STATUS;
                                 send_data[4] = 0x01;
                                 send_data[20] = this.SUM_Check(send_data, 20);
                                 send_data[21] = 0x45;
@@ -902,12 +896,12 @@ namespace CANFDCOM_Pro
                                 {
                                     progressBar_upg.Value = progressBar_upg.Maximum;
                                     progressBar_cur.Value = progressBar_cur.Maximum;
-                                    lb_upg_statu.Text =  CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
+                                    lb_upg_statu.Text =  CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
                                     lb_upg_statu.ForeColor = Color.Blue;
                                     if (this.mode_frm == 0)
                                     {
 
-                                        lb_st_cur.Text =  CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_48 +  100 + "%";
+                                        lb_st_cur.Text =  CANFDCOM_Pro_Form.langParent.Prompt_text_48 +  100 + "%";
                                         lb_st_cur.ForeColor = Color.Blue;
 
                                     }
@@ -958,9 +952,9 @@ namespace CANFDCOM_Pro
                                     {
                                         progressBar_upg.Value = progressBar_upg.Maximum;
                                         progressBar_cur.Value = progressBar_cur.Maximum;
-                                        lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
+                                        lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
                                         lb_upg_statu.ForeColor = Color.Blue;
-                                        lb_st_cur.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
+                                        lb_st_cur.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
                                         lb_st_cur.ForeColor = Color.Blue;
 
                                         this.btn_upg.Enabled = true;
@@ -1016,9 +1010,9 @@ namespace CANFDCOM_Pro
                                         {
                                             progressBar_upg.Value = progressBar_upg.Maximum;
                                             progressBar_cur.Value = progressBar_cur.Maximum;
-                                            lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
+                                            lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
                                             lb_upg_statu.ForeColor = Color.Blue;
-                                            lb_st_cur.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
+                                            lb_st_cur.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_48 + 100 + "%";
                                             lb_st_cur.ForeColor = Color.Blue;
                                             this.btn_upg.Enabled = true;
                                             this.cm_p_set.Enabled = true;
@@ -1139,12 +1133,12 @@ namespace CANFDCOM_Pro
                 cm_databit_set.Enabled = true;
                 cm_stopbit_set.Enabled = true;
                 cm_serialport.Enabled = true;
-                lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_49;
+                lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_49;
                 lb_upg_statu.ForeColor = Color.Blue;
                 if (this.mode_frm == 0)
                 {
 
-                    lb_st_cur.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_49;
+                    lb_st_cur.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_49;
                     lb_st_cur.ForeColor = Color.Blue;
 
                 }
@@ -1159,9 +1153,9 @@ namespace CANFDCOM_Pro
             }
             catch (Exception e1)
             {
-                lb_upg_statu.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_49;
+                lb_upg_statu.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_49;
                 lb_upg_statu.ForeColor = Color.Red;
-                lb_st_cur.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_49;
+                lb_st_cur.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_49;
                 lb_st_cur.ForeColor = Color.Red;
                 btn_stop.Enabled = false;
                 btn_upg.Enabled = true;
@@ -1226,11 +1220,11 @@ namespace CANFDCOM_Pro
         private void Upg_frm_Load(object sender, EventArgs e)
         {
 
-            this.lb_title.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_37;
-            this.lb_sel_file.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_38;
-            this.btn_brower.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_39;
-            this.btn_upg.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_40;
-            this.btn_stop.Text = CANFDCOM_Pro.Write_Demo.CANFDCOM_Pro_Form.langParent.Prompt_text_41;
+            this.lb_title.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_37;
+            this.lb_sel_file.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_38;
+            this.btn_brower.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_39;
+            this.btn_upg.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_40;
+            this.btn_stop.Text = CANFDCOM_Pro_Form.langParent.Prompt_text_41;
 
 
 
@@ -1248,11 +1242,11 @@ namespace CANFDCOM_Pro
                         send_d.Abort();
                     }
                 }
-                if (rev_by_my != null)
+                if (rev_thread != null)
                 {
-                    if (rev_by_my.IsAlive)
+                    if (rev_thread.IsAlive)
                     {
-                        rev_by_my.Abort();
+                        rev_thread.Abort();
 
                     }
                 }

@@ -497,9 +497,9 @@ namespace CANFDCOM_Pro.Write_Demo {
             }
             else {
                 close_dev_con(0, 1);
-                while (rev_by_my != null) {
-                    if (rev_by_my.IsAlive) {
-                        rev_by_my.Abort();
+                while (rev_thread != null) {
+                    if (rev_thread.IsAlive) {
+                        rev_thread.Abort();
                     }
                     else
                         break;

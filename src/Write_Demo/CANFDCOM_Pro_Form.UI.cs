@@ -823,11 +823,11 @@ namespace CANFDCOM_Pro.Write_Demo
 
             close_dev_con(0, 1);
             
-            while (rev_by_my != null)
+            while (rev_thread != null)
             {
-                if (rev_by_my.IsAlive)
+                if (rev_thread.IsAlive)
                 {
-                    rev_by_my.Abort();
+                    rev_thread.Abort();
                     
                 }
                 else

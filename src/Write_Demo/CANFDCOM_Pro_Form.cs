@@ -22,7 +22,7 @@ namespace CANFDCOM_Pro.Write_Demo
     {
         private float X;
         private float Y;
-        private System.Threading.Thread rev_by_my;
+        private System.Threading.Thread rev_thread;
         private CalForm calForm;
         private Upg_frm upg_Frm;
         private System.Windows.Forms.Panel TopBar;
@@ -567,11 +567,11 @@ namespace CANFDCOM_Pro.Write_Demo
 
                 serial_.Open();
 
-                while (rev_by_my != null)
+                while (rev_thread != null)
                 {
-                    if (rev_by_my.IsAlive)
+                    if (rev_thread.IsAlive)
                     {
-                        rev_by_my.Abort();
+                        rev_thread.Abort();
                     }
                     else
                     {
@@ -579,8 +579,8 @@ namespace CANFDCOM_Pro.Write_Demo
                     }
                     Thread.Sleep(1);
                 }
-                rev_by_my = new System.Threading.Thread(new System.Threading.ThreadStart(this.Thread_usb_recv));
-                rev_by_my.Start();
+                rev_thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.Thread_usb_recv));
+                rev_thread.Start();
                 serial_.DiscardInBuffer();
 
                 this.btn_con.Text = langParent.btn_con_2;
@@ -634,15 +634,15 @@ namespace CANFDCOM_Pro.Write_Demo
                     UtilParam.conStatus = 0;
                     int i = 0;
 
-                    while (rev_by_my != null)
+                    while (rev_thread != null)
                     {
                         if (i == 200)
                         {
                             break;
                         }
-                        if (rev_by_my.IsAlive)
+                        if (rev_thread.IsAlive)
                         {
-                            rev_by_my.Abort();
+                            rev_thread.Abort();
                         }
                         else
                         {
