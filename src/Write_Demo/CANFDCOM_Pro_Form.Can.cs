@@ -25,24 +25,17 @@ namespace CANFDCOM_Pro.Write_Demo
                 {
                     int index = row.Index;
                     int count = dgv_can_filters.RowCount;
-                    long i = 0;
-
                     if (txt_filter_id.Text.Equals(""))
                     {
                         txt_filter_id.Text = 0 + "";///调试需要
                     }
 
-                    string filter_id = txt_filter_id.Text.ToString();
+                    string filter_id = txt_filter_id.Text;
 
-                    string filter_id_2 = txt_filter_id.Text.ToString().PadLeft(8, '0');
+                    string filter_id_2 = txt_filter_id.Text.PadLeft(8, '0');
                     byte[] temp_bytes = FormatConvert.StrToHexByte(filter_id_2);
-                    byte[] rt_temp_bytes = new byte[4];
-                    rt_temp_bytes[3] = temp_bytes[3];
-                    rt_temp_bytes[2] = temp_bytes[2];
-                    rt_temp_bytes[1] = temp_bytes[1];
-                    rt_temp_bytes[0] = temp_bytes[0];
 
-                    uint filter_id_u = FormatConvert.bytesTouInt2(rt_temp_bytes, 0);
+                    uint filter_id_u = FormatConvert.bytesTouInt2(temp_bytes, 0);
                     filter_id = filter_id_u.ToString("X2");
 
                     string id = "";
@@ -115,15 +108,10 @@ namespace CANFDCOM_Pro.Write_Demo
                         return;
                     }
 
-                    string filter_maskid_2 = txt_filter_maskid.Text.ToString().PadLeft(8, '0');
+                    string filter_maskid_2 = txt_filter_maskid.Text.PadLeft(8, '0');
                     byte[] temp__bytes = FormatConvert.StrToHexByte(filter_maskid_2);
-                    byte[] rt__temp_bytes = new byte[4];
-                    rt__temp_bytes[3] = temp__bytes[3];
-                    rt__temp_bytes[2] = temp__bytes[2];
-                    rt__temp_bytes[1] = temp__bytes[1];
-                    rt__temp_bytes[0] = temp__bytes[0];
 
-                    uint filter_maskid_u = FormatConvert.bytesTouInt2(rt__temp_bytes, 0);
+                    uint filter_maskid_u = FormatConvert.bytesTouInt2(temp__bytes, 0);
                     if (filter_maskid_u > 0x7FF && flat_cmb_filter_f.SelectedIndex == 0)
                     {
                         this.Invoke(new System.Action(() =>
@@ -163,10 +151,9 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     can.filter[index].en_frametype_maskid = filter_maskid_u;//MASK
 
-                    long k = can.filter[index].en_frametype_maskid;
                     //去除标记位
-                    long l = Util.SetBitValueU((uint)k, 30, false);
-                    l = Util.SetBitValueU((uint)l, 31, false);
+                    uint l = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, false);
+                    l = Util.SetBitValueU(l, 31, false);
                     j = Convert.ToString(l, 16).ToUpper();
                     if (flat_cmb_filter_f.SelectedIndex == 0)//FF
                     {
@@ -179,20 +166,17 @@ namespace CANFDCOM_Pro.Write_Demo
                     dgv_can_filters.Rows[index].Cells[3].Value = "0x" + j;//MASK
 
                     //使能
-                    i = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 31, true);
-                    can.filter[index].en_frametype_maskid = (uint)i;
+                    can.filter[index].en_frametype_maskid = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 31, true);
 
                     //fft
                     switch (flat_cmb_filter_f.SelectedIndex)
                     {
                         case 0:
-                            i = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, false);
-                            can.filter[index].en_frametype_maskid = (uint)i;
+                            can.filter[index].en_frametype_maskid = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, false);
                             dgv_can_filters.Rows[index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[0];
                             break;
                         default:
-                            i = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, true);
-                            can.filter[index].en_frametype_maskid = (uint)i;
+                            can.filter[index].en_frametype_maskid = Util.SetBitValueU(can.filter[index].en_frametype_maskid, 30, true);
                             dgv_can_filters.Rows[index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[1];
                             break;
                     }
@@ -231,24 +215,17 @@ namespace CANFDCOM_Pro.Write_Demo
                 return;
             }
 
-            long i = 0;
-
             if (txt_filter_id.Text.Equals(""))
             {
                 txt_filter_id.Text = 0 + "";///调试需要
             }
 
-            string filter_id = txt_filter_id.Text.ToString();
+            string filter_id = txt_filter_id.Text;
 
-            string filter_id_2 = txt_filter_id.Text.ToString().PadLeft(8, '0');
+            string filter_id_2 = txt_filter_id.Text.PadLeft(8, '0');
             byte[] temp_bytes = FormatConvert.StrToHexByte(filter_id_2);
-            byte[] rt_temp_bytes = new byte[4];
-            rt_temp_bytes[3] = temp_bytes[3];
-            rt_temp_bytes[2] = temp_bytes[2];
-            rt_temp_bytes[1] = temp_bytes[1];
-            rt_temp_bytes[0] = temp_bytes[0];
 
-            uint filter_id_u = FormatConvert.bytesTouInt2(rt_temp_bytes, 0);
+            uint filter_id_u = FormatConvert.bytesTouInt2(temp_bytes, 0);
             filter_id = filter_id_u.ToString("X2");
 
             string id = "";
@@ -313,16 +290,11 @@ namespace CANFDCOM_Pro.Write_Demo
                 return;
             }
 
-            string filter_maskid = txt_filter_maskid.Text.ToString();
-            string filter_maskid_2 = txt_filter_maskid.Text.ToString().PadLeft(8, '0');
+            string filter_maskid = txt_filter_maskid.Text;
+            string filter_maskid_2 = txt_filter_maskid.Text.PadLeft(8, '0');
             byte[] temp__bytes = FormatConvert.StrToHexByte(filter_maskid_2);
-            byte[] rt__temp_bytes = new byte[4];
-            rt__temp_bytes[3] = temp__bytes[3];
-            rt__temp_bytes[2] = temp__bytes[2];
-            rt__temp_bytes[1] = temp__bytes[1];
-            rt__temp_bytes[0] = temp__bytes[0];
 
-            uint filter_maskid_u = FormatConvert.bytesTouInt2(rt__temp_bytes, 0);
+            uint filter_maskid_u = FormatConvert.bytesTouInt2(temp__bytes, 0);
             if (filter_maskid_u > 0x7FF && flat_cmb_filter_f.SelectedIndex == 0)
             {
                 this.Invoke(new System.Action(() =>
@@ -374,20 +346,17 @@ namespace CANFDCOM_Pro.Write_Demo
                 dgv_can_filters.Rows[index].Cells[3].Value = "0x" + j;//MASK
 
                 //使能
-                i = Util.SetBitValueU(can.filter[r].en_frametype_maskid, 31, true);
-                can.filter[r].en_frametype_maskid = (uint)i;
+                can.filter[r].en_frametype_maskid = Util.SetBitValueU(can.filter[r].en_frametype_maskid, 31, true);
 
                 //fft
                 switch (flat_cmb_filter_f.SelectedIndex)
                 {
                     case 0:
-                        i = Util.SetBitValueU(can.filter[r].en_frametype_maskid, 30, false);
-                        can.filter[r].en_frametype_maskid = (uint)i;
+                        can.filter[r].en_frametype_maskid = Util.SetBitValueU(can.filter[r].en_frametype_maskid, 30, false);
                         dgv_can_filters.Rows[index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[0];
                         break;
                     default:
-                        i = Util.SetBitValueU(can.filter[r].en_frametype_maskid, 30, true);
-                        can.filter[r].en_frametype_maskid = (uint)i;
+                        can.filter[r].en_frametype_maskid = Util.SetBitValueU(can.filter[r].en_frametype_maskid, 30, true);
                         dgv_can_filters.Rows[index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[1];
                         break;
                 }
@@ -416,8 +385,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     }
                     else
                     {
-                        i = Util.SetBitValueU(can.filter[k].en_frametype_maskid, 31, true);
-                        can.filter[k].en_frametype_maskid = (uint)i;
+                        can.filter[k].en_frametype_maskid = Util.SetBitValueU(can.filter[k].en_frametype_maskid, 31, true);
                     }
                 }
             }
@@ -471,8 +439,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     data_samplingpoint_arbit = Math.Round(data_samplingpoint_arbit, 3);////实际仲裁域采样点
 
                     String setparam_arbit = "";
-                    byte[] statistic_arbit = new byte[2];
-                    statistic_arbit = FormatConvert.intToBytes(arbitration_sjw);
+                    byte[] statistic_arbit = FormatConvert.intToBytes(arbitration_sjw);
                     byte[] arbit_BRP_get = FormatConvert.intToBytes(arbit_BRP);
                     //bit8
                     arbit_BRP_get[1] = Util.set_bit(arbit_BRP_get[1], 8, ((statistic_arbit[0] & UtilParam.BIT_GET[0]) == UtilParam.BIT_GET[0] ? true : false));
@@ -498,8 +465,7 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     //数据
                     String setparam_data = "";
-                    byte[] statistic_data = new byte[2];
-                    statistic_data = FormatConvert.intToBytes(data_sjw);
+                    byte[] statistic_data = FormatConvert.intToBytes(data_sjw);
                     byte[] data_BRP_get = FormatConvert.intToBytes(data_BRP);
                     //bit8
                     data_BRP_get[1] = Util.set_bit(data_BRP_get[1], 8, ((statistic_data[0] & UtilParam.BIT_GET[0]) == UtilParam.BIT_GET[0] ? true : false));
@@ -545,7 +511,7 @@ namespace CANFDCOM_Pro.Write_Demo
         {
             try
             {
-                int[] get_frmt_arr = new int[] { };
+                int[] get_frmt_arr;
                 cb_can_filter_enable.Checked = ((bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3] ? true : false);
                 dgv_can_filters.Rows.Clear();
                 string strVal = "";
@@ -580,10 +546,9 @@ namespace CANFDCOM_Pro.Write_Demo
                     dgv_can_filters.Rows[index].Cells[2].Value = "0x" + strVal;
 
                     uint can_filter_mask = bOARD_CFG_Type.can0.filter[i].en_frametype_maskid;
-                    uint temp_8 = Util.SetBitValueU((uint)(can_filter_mask), 30, false);
-                    temp_8 = Util.SetBitValueU((uint)(temp_8), 31, false);
-                    long i_8 = (long)temp_8;
-                    strVal = Convert.ToString(i_8, 16).ToUpper();
+                    uint temp_8 = Util.SetBitValueU(can_filter_mask, 30, false);
+                    temp_8 = Util.SetBitValueU(temp_8, 31, false);
+                    strVal = Convert.ToString(temp_8, 16).ToUpper();
                     if (get_frmt_arr[1] == 0)///FF
                     {
                         strVal = strVal.PadLeft(3, '0');

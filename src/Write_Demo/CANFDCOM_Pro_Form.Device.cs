@@ -1,7 +1,6 @@
 using CANFDCOM_Pro;
 using CANFDCOM_Pro.tool;
 using System;
-using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -28,7 +27,7 @@ namespace CANFDCOM_Pro.Write_Demo
             byte[] getData = new byte[UtilParam.DATA_MAX_LEN * 8];
             this.Invoke(new Action(() =>
             {
-                lb_status.Text = $"{langParent.Prompt_text_9}";
+                lb_status.Text = langParent.Prompt_text_9;
                 lb_status.ForeColor = Color.Gray;//灰色
             }));
             for (int index = 0; index < maxFrameCount; index++)
@@ -94,20 +93,19 @@ namespace CANFDCOM_Pro.Write_Demo
                         this.Invoke(new Action(() =>
                         {
                             lb_status.Text = "";
-                            lb_status.Text = $"{langParent.Prompt_text_10}";
+                            lb_status.Text = langParent.Prompt_text_10;
                             lb_status.ForeColor = Color.Red;
                         }));
                         return;
                     }
 
-                    string str2 = FormatConvert.ByteToHexStrTrim(usb_recv_frame, 139);
                     if (!(usb_recv_frame[0] == UtilParam.FRAME_HEAD1 && usb_recv_frame[1] == UtilParam.FRAME_HEAD2 && usb_recv_frame[UtilParam.REV_LEN - 2] == UtilParam.FRAME_TAIL1 && usb_recv_frame[UtilParam.REV_LEN - 1] == UtilParam.FRAME_TAIL2)) //接收"I;"
                     {
                         UtilParam.is_working = 0;
                         this.Invoke(new Action(() =>
                         {
                             lb_status.Text = "";
-                            lb_status.Text = $"{langParent.Prompt_text_10}";
+                            lb_status.Text = langParent.Prompt_text_10;
                             lb_status.ForeColor = Color.Red;
                         }));
                         UtilParam.is_working = 0;
@@ -120,15 +118,14 @@ namespace CANFDCOM_Pro.Write_Demo
                     {
                         crcByte[i] = usb_recv_frame[i + 7];
                     }
-                    byte[] checkCrc = new byte[2];
-                    checkCrc = CRC.CRC16(crcByte);
+                    byte[] checkCrc = CRC.CRC16(crcByte);
                     if (checkCrc[0] != usb_recv_frame[UtilParam.REV_LEN - 4] || checkCrc[1] != usb_recv_frame[UtilParam.REV_LEN - 3])
                     {
                         UtilParam.is_working = 0;
                         this.Invoke(new Action(() =>
                         {
                             lb_status.Text = "";
-                            lb_status.Text = $"{langParent.Prompt_text_10}";
+                            lb_status.Text = langParent.Prompt_text_10;
                             lb_status.ForeColor = Color.Red;
                         }));
                         return;
@@ -161,7 +158,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     this.Invoke(new Action(() =>
                     {
                         lb_status.Text = "";
-                        lb_status.Text = $"{langParent.Prompt_text_10}";
+                        lb_status.Text = langParent.Prompt_text_10;
                         lb_status.ForeColor = Color.Red;
                     }));
                     return;
@@ -179,7 +176,6 @@ namespace CANFDCOM_Pro.Write_Demo
                 soft = soft.Replace("\0", "");
                 string model = Encoding.ASCII.GetString(bOARD_CFG_Type.model).Replace("\0", "");
                 string serial = "";
-                serial = serial ?? "";
                 uint serialUint = 0;
                 for (int i = 0; i < bOARD_CFG_Type.serial_num.cpu_id.Length; i++)
                 {
@@ -210,15 +206,15 @@ namespace CANFDCOM_Pro.Write_Demo
                 com_stopBits_set.SelectedIndex = bOARD_CFG_Type.uart.stopbits - 1;
 
                 //none=1, odd=3 even=2
-                if (bOARD_CFG_Type.uart.parity == 1)
+                if (bOARD_CFG_Type.uart.parity == UtilParam.PARITY_NONE)
                 {
                     com_parityBits_set.SelectedIndex = 0;
                 }
-                else if (bOARD_CFG_Type.uart.parity == 3)
+                else if (bOARD_CFG_Type.uart.parity == UtilParam.PARITY_ODD)
                 {
                     com_parityBits_set.SelectedIndex = 1;
                 }
-                else if (bOARD_CFG_Type.uart.parity == 2)
+                else if (bOARD_CFG_Type.uart.parity == UtilParam.PARITY_EVEN)
                 {
                     com_parityBits_set.SelectedIndex = 2;
                 }
@@ -275,12 +271,12 @@ namespace CANFDCOM_Pro.Write_Demo
                 {
                     cb_convert_can_info2_com.Checked = false;
                 }
-                num_convert_start_offset.Value = (short)(bOARD_CFG_Type.id_to_uart_offset);
+                num_convert_start_offset.Value = bOARD_CFG_Type.id_to_uart_offset;
                 if (bOARD_CFG_Type.id_to_uart_len == 0)
                 {
                     bOARD_CFG_Type.id_to_uart_len = 1;
                 }
-                num_convert_length.Value = (short)(bOARD_CFG_Type.id_to_uart_len);
+                num_convert_length.Value = bOARD_CFG_Type.id_to_uart_len;
 
                 //CAN协议
                 //判断CAN/CANFD 使用CAN==0   使用CANFD==1
@@ -290,47 +286,46 @@ namespace CANFDCOM_Pro.Write_Demo
                 //1 扩展格式
                 cmb_can_canfd_criterion.SelectedIndex = ((bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[4]) == UtilParam.BIT_GET[4]) ? 1 : 0;
                 //是否开启ＣＡＮFD加速
-                cmb_can_brs.SelectedIndex = (byte)bOARD_CFG_Type.can0.brs;
+                cmb_can_brs.SelectedIndex = bOARD_CFG_Type.can0.brs;
                 //帧类型
-                cmb_can_tx_ft.SelectedIndex = (byte)bOARD_CFG_Type.can0.frame_type;
+                cmb_can_tx_ft.SelectedIndex = bOARD_CFG_Type.can0.frame_type;
 
                 cmb_can_canid.Text = Convert.ToString(bOARD_CFG_Type.can0.id, 16);
 
                 //CAN波特率_仲裁域
-                byte bIT = 0;
-                bIT = Util.set_bit(bIT, 1, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[4])) == UtilParam.BIT_GET[4] ? true : false));
-                bIT = Util.set_bit(bIT, 2, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[5])) == UtilParam.BIT_GET[5] ? true : false));
-                bIT = Util.set_bit(bIT, 3, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[6])) == UtilParam.BIT_GET[6] ? true : false));
-                bIT = Util.set_bit(bIT, 4, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[7])) == UtilParam.BIT_GET[7] ? true : false));
-                byte[] c15 = new byte[2];
-                c15[0] = bIT;
-                int cf15 = BitConverter.ToUInt16(c15, 0);
-                if (cf15 > 14)
+                byte baud_arb_bits = 0;
+                baud_arb_bits = Util.set_bit(baud_arb_bits, 1, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[4])) == UtilParam.BIT_GET[4] ? true : false));
+                baud_arb_bits = Util.set_bit(baud_arb_bits, 2, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[5])) == UtilParam.BIT_GET[5] ? true : false));
+                baud_arb_bits = Util.set_bit(baud_arb_bits, 3, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[6])) == UtilParam.BIT_GET[6] ? true : false));
+                baud_arb_bits = Util.set_bit(baud_arb_bits, 4, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[7])) == UtilParam.BIT_GET[7] ? true : false));
+                byte[] baud_index_bytes = new byte[2];
+                baud_index_bytes[0] = baud_arb_bits;
+                int baud_arb_index = BitConverter.ToUInt16(baud_index_bytes, 0);
+                if (baud_arb_index > 14)
                 {
-                    cf15 = 0;
+                    baud_arb_index = 0;
                 }
-                cmb_can_arb_baud.SelectedIndex = cf15;
+                cmb_can_arb_baud.SelectedIndex = baud_arb_index;
 
                 //CAN波特率_数据域
-                byte bIT30 = 0;
-                c15 = new byte[2];
-                bIT30 = Util.set_bit(bIT30, 1, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[0])) == UtilParam.BIT_GET[0] ? true : false));
-                bIT30 = Util.set_bit(bIT30, 2, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[1])) == UtilParam.BIT_GET[1] ? true : false));
-                bIT30 = Util.set_bit(bIT30, 3, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[2])) == UtilParam.BIT_GET[2] ? true : false));
-                bIT30 = Util.set_bit(bIT30, 4, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3])) == UtilParam.BIT_GET[3] ? true : false));
-                c15[0] = bIT30;
-                int itAM = BitConverter.ToUInt16(c15, 0);
-                if (itAM >= UtilParam.DATA_BAUD_INT_ARR.Length)
+                byte baud_data_bits = 0;
+                baud_index_bytes = new byte[2];
+                baud_data_bits = Util.set_bit(baud_data_bits, 1, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[0])) == UtilParam.BIT_GET[0] ? true : false));
+                baud_data_bits = Util.set_bit(baud_data_bits, 2, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[1])) == UtilParam.BIT_GET[1] ? true : false));
+                baud_data_bits = Util.set_bit(baud_data_bits, 3, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[2])) == UtilParam.BIT_GET[2] ? true : false));
+                baud_data_bits = Util.set_bit(baud_data_bits, 4, (((bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3])) == UtilParam.BIT_GET[3] ? true : false));
+                baud_index_bytes[0] = baud_data_bits;
+                int baud_data_index = BitConverter.ToUInt16(baud_index_bytes, 0);
+                if (baud_data_index >= UtilParam.DATA_BAUD_INT_ARR.Length)
                 {
-                    itAM = 0;
+                    baud_data_index = 0;
                 }
 
-                cmb_can_data_baud.SelectedIndex = itAM;
+                cmb_can_data_baud.SelectedIndex = baud_data_index;
                 cb_can_self_flag_cust.Checked = bOARD_CFG_Type.can0.baud.self_flag == 1 ? true : false;
                 getCustBaud(0, 0);
 
                 int[] enflag;
-                enflag = new int[0];
                 cb_can_filter_enable.Checked = ((bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3] ? true : false);
                 dgv_can_filters.Rows.Clear();
                 string canID_Str = "";
@@ -356,10 +351,6 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     //标准帧 11位  ，扩展帧 29位
                     canID_Str = Convert.ToString(bOARD_CFG_Type.can0.filter[i].id, 16).ToUpper();
-                    if (canID_Str.Length % 2 != 0)
-                    {
-                        canID_Str = canID_Str ?? "";
-                    }
 
                     if (enflag[1] == 0)
                     {
@@ -372,15 +363,9 @@ namespace CANFDCOM_Pro.Write_Demo
                     dgv_can_filters.Rows[rows].Cells[2].Value = "0x" + canID_Str;        //ID
 
                     uint mesk = bOARD_CFG_Type.can0.filter[i].en_frametype_maskid;
-                    uint u32 = (uint)Util.SetBitValueU(mesk, 30, false);//去掉前2位
-                    u32 = (uint)Util.SetBitValueU(u32, 31, false);
-                    long u32NOT = u32;
-                    string u32Str = Convert.ToString(u32NOT, 16);
-                    canID_Str = Convert.ToString(u32NOT, 16).ToUpper();
-                    if (canID_Str.Length % 2 != 0)
-                    {
-                        canID_Str = canID_Str ?? "";
-                    }
+                    uint u32 = Util.SetBitValueU(mesk, 30, false);//去掉前2位
+                    u32 = Util.SetBitValueU(u32, 31, false);
+                    canID_Str = Convert.ToString(u32, 16).ToUpper();
 
                     if (enflag[1] == 0)
                     {
@@ -439,12 +424,11 @@ namespace CANFDCOM_Pro.Write_Demo
             }
             byte[] cmdIndex = new byte[4];
             byte[] datalenbyte = new byte[4];
-            byte[] datalen = FormatConvert.intToBytes(UtilParam.DATA_MAX_LEN);
             datalenbyte[0] = 0x00;
             datalenbyte[1] = 0x80;
             this.Invoke(new Action(() =>
             {
-                lb_status.Text = $"{langParent.Prompt_text_9}";
+                lb_status.Text = langParent.Prompt_text_9;
                 lb_status.ForeColor = Color.Gray;//灰色
             }));
             try
@@ -497,8 +481,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     {
                         crcByte[j] = arrCMD1[j];
                     }
-                    byte[] checkCrc = new byte[2];
-                    checkCrc = CRC.CRC16(crcByte);
+                    byte[] checkCrc = CRC.CRC16(crcByte);
                     arrCMD1[itAt++] = checkCrc[0];
                     arrCMD1[itAt++] = checkCrc[1];
 
@@ -531,7 +514,6 @@ namespace CANFDCOM_Pro.Write_Demo
                         }
                         Util.delayUs(1);
                     }
-                    string sendCheck = FormatConvert.ByteToHexStrTrim(usb_recv_frame, UtilParam.REV_LEN);
 
                     if (UtilParam.REV_LEN == 0)
                     {
@@ -540,7 +522,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         this.Invoke(new Action(() =>
                         {
                             lb_status.Text = "";
-                            lb_status.Text = $"{langParent.Prompt_text_15}";
+                            lb_status.Text = langParent.Prompt_text_15;
                             lb_status.ForeColor = Color.Red;
                         }));
                         UtilParam.is_working = 0;
@@ -553,7 +535,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         this.Invoke(new Action(() =>
                         {
                             lb_status.Text = "";
-                            lb_status.Text = $"{langParent.Prompt_text_15}";
+                            lb_status.Text = langParent.Prompt_text_15;
                             lb_status.ForeColor = Color.Red;
                         }));
                         UtilParam.is_working = 0;
@@ -566,7 +548,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         this.Invoke(new Action(() =>
                         {
                             lb_status.Text = "";
-                            lb_status.Text = $"{langParent.Prompt_text_16}";
+                            lb_status.Text = langParent.Prompt_text_16;
                             lb_status.ForeColor = Color.Blue;
                         }));
                         UtilParam.is_working = 0;
@@ -582,7 +564,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 this.Invoke(new Action(() =>
                 {
                     lb_status.Text = "";
-                    lb_status.Text = $"{langParent.Prompt_text_15}";
+                    lb_status.Text = langParent.Prompt_text_15;
                     lb_status.ForeColor = Color.Red;
                 }));
                 UtilParam.is_working = 0;
@@ -621,7 +603,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 arrCMD1[18] = UtilParam.FRAME_TAIL2;
                 this.Invoke(new Action(() =>
                 {
-                    lb_status.Text = $"{langParent.Prompt_text_9}";
+                    lb_status.Text = langParent.Prompt_text_9;
                     lb_status.ForeColor = Color.Gray;//灰色
                 }));
                 usb_recv_frame = new byte[UtilParam.USB_RECV_FRAME_MAX_LEN];
@@ -653,7 +635,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     this.Invoke(new Action(() =>
                     {
                         lb_status.Text = "";
-                        lb_status.Text = $"{langParent.Prompt_text_17}";
+                        lb_status.Text = langParent.Prompt_text_17;
                         lb_status.ForeColor = Color.Red;
                     }));
                     return;
@@ -664,7 +646,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     this.Invoke(new Action(() =>
                     {
                         lb_status.Text = "";
-                        lb_status.Text = $"{langParent.Prompt_text_17}";
+                        lb_status.Text = langParent.Prompt_text_17;
                         lb_status.ForeColor = Color.Red;
                     }));
                     return;
@@ -672,7 +654,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 this.Invoke(new Action(() =>
                 {
                     lb_status.Text = "";
-                    lb_status.Text = $"{langParent.Prompt_text_18}";
+                    lb_status.Text = langParent.Prompt_text_18;
                     lb_status.ForeColor = Color.Blue;
                 }));
             }
@@ -680,7 +662,7 @@ namespace CANFDCOM_Pro.Write_Demo
             {
                 this.Invoke(new Action(() =>
                 {
-                    lb_status.Text = $"{langParent.Prompt_text_17}";
+                    lb_status.Text = langParent.Prompt_text_17;
                     lb_status.ForeColor = Color.Red;
                 }));
             }
@@ -696,14 +678,14 @@ namespace CANFDCOM_Pro.Write_Demo
             {
                 this.Invoke(new Action(() =>
                 {
-                    lb_status.Text = $"{langParent.Prompt_text_9}";
+                    lb_status.Text = langParent.Prompt_text_9;
                     lb_status.ForeColor = Color.Gray;
                 }));
                 byte[] arrCMD1 = new byte[UtilParam.FRAME_LEN_20];//reset
                 arrCMD1[0] = UtilParam.FRAME_HEAD1;
                 arrCMD1[1] = UtilParam.FRAME_HEAD2;
                 arrCMD1[2] = UtilParam.FRAME_LEN_NEED_RESULT;//2
-                arrCMD1[3] = (byte)0x01;      //cmd
+                arrCMD1[3] = 0x01;      //cmd
                 arrCMD1[4] = 0x00;      //cmd
                 arrCMD1[5] = 0x00;      //cmd
                 arrCMD1[6] = 0x00;      //cmd
@@ -749,7 +731,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     this.Invoke(new Action(() =>
                     {
                         lb_status.Text = "";
-                        lb_status.Text = $"{langParent.Prompt_text_19}";
+                        lb_status.Text = langParent.Prompt_text_19;
                         lb_status.ForeColor = Color.Red;
                     }));
                     return;
@@ -760,7 +742,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     this.Invoke(new Action(() =>
                     {
                         lb_status.Text = "";
-                        lb_status.Text = $"{langParent.Prompt_text_19}";
+                        lb_status.Text = langParent.Prompt_text_19;
                         lb_status.ForeColor = Color.Red;
                     }));
                     return;
@@ -768,7 +750,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 this.Invoke(new Action(() =>
                 {
                     lb_status.Text = "";
-                    lb_status.Text = $"{langParent.Prompt_text_20}";
+                    lb_status.Text = langParent.Prompt_text_20;
                     lb_status.ForeColor = Color.Blue;
                 }));
             }
@@ -776,7 +758,7 @@ namespace CANFDCOM_Pro.Write_Demo
             {
                 this.Invoke(new Action(() =>
                 {
-                    lb_status.Text = $"{langParent.Prompt_text_19}";
+                    lb_status.Text = langParent.Prompt_text_19;
                     lb_status.ForeColor = Color.Red;
                 }));
             }

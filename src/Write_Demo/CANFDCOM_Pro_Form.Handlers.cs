@@ -164,71 +164,49 @@ namespace CANFDCOM_Pro.Write_Demo {
                     bOARD_CFG_Type.uart.databits = (byte)Convert.ToUInt16(com_dataBits_set.Text);
                     bOARD_CFG_Type.uart.stopbits = (byte)(com_stopBits_set.SelectedIndex+1);//1 2 1.5 
                     if (com_parityBits_set.SelectedIndex == 0) {
-                        bOARD_CFG_Type.uart.parity = 1;//无校验
+                        bOARD_CFG_Type.uart.parity = UtilParam.PARITY_NONE;//无校验
                     }
                     else if (com_parityBits_set.SelectedIndex == 1) {
-                        bOARD_CFG_Type.uart.parity = 3;//奇校验
+                        bOARD_CFG_Type.uart.parity = UtilParam.PARITY_ODD;//奇校验
                     }
                     else if (com_parityBits_set.SelectedIndex == 2) {
-                        bOARD_CFG_Type.uart.parity = 2;//偶校验
+                        bOARD_CFG_Type.uart.parity = UtilParam.PARITY_EVEN;//偶校验
                     }
 
                     if (cmb_can_protocol.SelectedIndex == 0) {
-                        byte temp = bOARD_CFG_Type.cantype_filter;
-                        temp = Util.set_bit(temp, 8, false);
-                        bOARD_CFG_Type.cantype_filter = temp;
+                        bOARD_CFG_Type.cantype_filter = Util.set_bit(bOARD_CFG_Type.cantype_filter, 8, false);
                     }
                     else {
-                        byte temp = bOARD_CFG_Type.cantype_filter;
-                        temp = Util.set_bit(temp, 8, true);
-                        bOARD_CFG_Type.cantype_filter = temp;
+                        bOARD_CFG_Type.cantype_filter = Util.set_bit(bOARD_CFG_Type.cantype_filter, 8, true);
                     }
                     if (cmb_can_canfd_criterion.SelectedIndex == 0) {
-                        byte temp = bOARD_CFG_Type.cantype_filter;
-                        temp = Util.set_bit(temp, 5, false);
-                        bOARD_CFG_Type.cantype_filter = temp;
+                        bOARD_CFG_Type.cantype_filter = Util.set_bit(bOARD_CFG_Type.cantype_filter, 5, false);
                     }
                     else {
-                        byte temp = bOARD_CFG_Type.cantype_filter;
-                        temp = Util.set_bit(temp, 5, true);
-                        bOARD_CFG_Type.cantype_filter = temp;
+                        bOARD_CFG_Type.cantype_filter = Util.set_bit(bOARD_CFG_Type.cantype_filter, 5, true);
                     }
 
                     if (cb_can_filter_enable.Checked) {
-                        byte temp = bOARD_CFG_Type.cantype_filter;
-                        temp = Util.set_bit(temp, 4, true);
-                        bOARD_CFG_Type.cantype_filter = temp;
+                        bOARD_CFG_Type.cantype_filter = Util.set_bit(bOARD_CFG_Type.cantype_filter, 4, true);
                     }
                     else {
-                        byte temp = bOARD_CFG_Type.cantype_filter;
-                        temp = Util.set_bit(temp, 4, false);
-                        bOARD_CFG_Type.cantype_filter = temp;
+                        bOARD_CFG_Type.cantype_filter = Util.set_bit(bOARD_CFG_Type.cantype_filter, 4, false);
                     }
 
                     if (cb_can_self_flag_cust.Checked) {
-                        byte temp = bOARD_CFG_Type.can0.baud.self_flag;
-                        temp = Util.set_bit(temp, 1, true);
-                        bOARD_CFG_Type.can0.baud.self_flag = temp;
+                        bOARD_CFG_Type.can0.baud.self_flag = Util.set_bit(bOARD_CFG_Type.can0.baud.self_flag, 1, true);
                     }
                     else {
-                        byte temp = bOARD_CFG_Type.can0.baud.self_flag;
-                        temp = Util.set_bit(temp, 1, false);
-                        bOARD_CFG_Type.can0.baud.self_flag = temp;
+                        bOARD_CFG_Type.can0.baud.self_flag = Util.set_bit(bOARD_CFG_Type.can0.baud.self_flag, 1, false);
                     }
                     bOARD_CFG_Type.can0.brs = (byte)cmb_can_brs.SelectedIndex;
                     bOARD_CFG_Type.can0.frame_type = (byte)this.cmb_can_tx_ft.SelectedIndex;
                     if (cmb_can_canid.Text.Equals("")) {
                         cmb_can_canid.Text = "" + 0;
                     }
-                    String id_str = cmb_can_canid.Text.ToString();
-                    id_str = cmb_can_canid.Text.ToString().PadLeft(8, '0');
+                    String id_str = cmb_can_canid.Text.PadLeft(8, '0');
                     byte[] id_bytes = tool.FormatConvert.StrToHexByte(id_str);//000006 la 按照le存储
-                    byte[] id_bytes_inter = new byte[4];
-                    id_bytes_inter[3] = id_bytes[3];
-                    id_bytes_inter[2] = id_bytes[2];
-                    id_bytes_inter[1] = id_bytes[1];
-                    id_bytes_inter[0] = id_bytes[0];
-                    UInt32 tempid = tool.FormatConvert.bytesTouInt2(id_bytes_inter, 0);
+                    UInt32 tempid = tool.FormatConvert.bytesTouInt2(id_bytes, 0);
                     bOARD_CFG_Type.can0.id = tempid;//不能让用户输入非法数据。。。
                     //can 11 can2 29
                     if (bOARD_CFG_Type.can0.frame_type == 0) {
@@ -239,15 +217,9 @@ namespace CANFDCOM_Pro.Write_Demo {
                     }
                     cmb_can_canid.Text = tempid.ToString("X2").ToLower();
                     //协议转换中需要使用
-                    id_str = cmb_can_canid.Text.ToString();
-                    id_str = cmb_can_canid.Text.ToString().PadLeft(8, '0');
+                    id_str = cmb_can_canid.Text.PadLeft(8, '0');
                     id_bytes = tool.FormatConvert.StrToHexByte(id_str);//000006 la 按照le存储
-                    id_bytes_inter = new byte[4];
-                    id_bytes_inter[3] = id_bytes[3];
-                    id_bytes_inter[2] = id_bytes[2];
-                    id_bytes_inter[1] = id_bytes[1];
-                    id_bytes_inter[0] = id_bytes[0];
-                    tempid = tool.FormatConvert.bytesTouInt2(id_bytes_inter, 0);
+                    tempid = tool.FormatConvert.bytesTouInt2(id_bytes, 0);
                     bOARD_CFG_Type.can0.id = tempid;
 
                     int arbit_rate = this.cmb_can_arb_baud.SelectedIndex;
@@ -264,7 +236,7 @@ namespace CANFDCOM_Pro.Write_Demo {
                     bOARD_CFG_Type.can0.baud.arbit_data = Util.set_bit(bOARD_CFG_Type.can0.baud.arbit_data, 4, (arbi_rateb[0] & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3] ? true : false);
                     if (cb_can_self_flag_cust.Checked) {
                         if (!txt_can_custom_baud_val.Text.Equals("")) {
-                            String bitt = txt_can_custom_baud_val.Text.ToString().Replace("(", "");
+                            String bitt = txt_can_custom_baud_val.Text.Replace("(", "");
                             bitt = bitt.Replace(")", "");
                             String[] bittx = bitt.Split(',');
                             if (bittx.Length == 5) {
@@ -542,11 +514,10 @@ namespace CANFDCOM_Pro.Write_Demo {
                 dgv_can_filters.Rows[e.RowIndex].Selected = true;
                 foreach (DataGridViewRow one in dgv_can_filters.SelectedRows) {
                     int index = one.Index;
-                    string str_canft = (string)dgv_can_filters.Rows[index].Cells[1].Value.ToString();
-                    string str_canid = (string)dgv_can_filters.Rows[index].Cells[2].Value.ToString();
-                    string str_canmask = (string)dgv_can_filters.Rows[index].Cells[3].Value.ToString();
-                    String str_can_ft_stand = "标准帧";
-                    str_can_ft_stand = langParent.CAN_TX_FT_INIT_LIST[0];
+                    string str_canft = dgv_can_filters.Rows[index].Cells[1].Value.ToString();
+                    string str_canid = dgv_can_filters.Rows[index].Cells[2].Value.ToString();
+                    string str_canmask = dgv_can_filters.Rows[index].Cells[3].Value.ToString();
+                    String str_can_ft_stand = langParent.CAN_TX_FT_INIT_LIST[0];
                     if (str_canft.Equals(str_can_ft_stand)) {
                         flat_cmb_filter_f.SelectedIndex = 0;
                     }

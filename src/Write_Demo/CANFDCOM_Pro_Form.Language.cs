@@ -88,7 +88,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 this.lb_filter_tyle.Text = langParent.lb_filter_tyle;
                 this.lb_filter_filterId.Text = langParent.lb_filter_filterId;
                 this.lb_filter_maskid.Text = langParent.lb_filter_maskid;
-                this.btn_con.Text = UtilParam.conStatus == 1 ? langParent.btn_con_2 : langParent.btn_con;
+                this.btn_con.Text = UtilParam.conStatus == UtilParam.connectSt.open ? langParent.btn_con_2 : langParent.btn_con;
                 this.btn_import_set_info.Text = langParent.btn_import_set_info;
                 this.btn_export_set_info.Text = langParent.btn_export_set_info;
                 this.btn_calculator.Text = langParent.btn_calculator;
@@ -266,9 +266,9 @@ namespace CANFDCOM_Pro.Write_Demo
                    "cmb_stopBit:" + cmb_stopBit.Text + "\n" +
                    "can_upg_file_url:" + txt_file.Text + "\n" +
                    "txt_slave:";
-                if (!System.IO.Directory.Exists("C:\\dalvavik"))
+                if (!System.IO.Directory.Exists(UtilParam.Local_Connection_Information_Folder))
                 {
-                    System.IO.Directory.CreateDirectory("C:\\dalvavik");
+                    System.IO.Directory.CreateDirectory(UtilParam.Local_Connection_Information_Folder);
                 }
                 if (!System.IO.File.Exists("C:\\dalvavik\\canfd_com_set.txt"))
                 {

@@ -1,8 +1,3 @@
-#pragma warning disable CS0168 // Variable is declared but never used
-#pragma warning disable CS0219 // Variable is assigned but its value is never used
-#pragma warning disable CS1587 // XML comment is not placed on a valid language element
-#pragma warning restore CS1587 // XML comment is not placed on a valid language element
-
 namespace CANFDCOM_Pro.Write_Demo
 {
     using CANFDCOM_Pro;
@@ -12,9 +7,7 @@ namespace CANFDCOM_Pro.Write_Demo
     using System;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Text;
-    using System.Runtime.Remoting.Messaging;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -53,7 +46,7 @@ namespace CANFDCOM_Pro.Write_Demo
 
         private void btn_export_set_info_Click(object sender, EventArgs e)
         {
-            if (UtilParam.conStatus == 0)
+            if (UtilParam.conStatus == UtilParam.connectSt.close)
             {
                 Invoke(new Action(() =>
                 {
@@ -163,12 +156,12 @@ namespace CANFDCOM_Pro.Write_Demo
                 file_byte[i] = file_byte_s[0];
             }
 
-            this.bOARD_CFG_Type = (BOARD_CFG_Type)this.bOARD_CFG_Type.Desserialize(file_byte);
+            this.bOARD_CFG_Type = this.bOARD_CFG_Type.Desserialize(file_byte);
 
 
             this.Invoke(new Action(() =>
             {
-                if (UtilParam.conStatus == 1)
+                if (UtilParam.conStatus == UtilParam.connectSt.open)
                 {
                     if (this.bOARD_CFG_Type.uart.stopbits > 3)
                     {
@@ -182,7 +175,7 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     if (this.bOARD_CFG_Type.dir > 3)
                     {
-                        this.bOARD_CFG_Type.dir = 1;
+                        this.bOARD_CFG_Type.dir = UtilParam.DIR_BIDIR;
                     }
 
                     cmb_baud_set.Text = "" + this.bOARD_CFG_Type.uart.baud;
@@ -193,17 +186,17 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     if (this.bOARD_CFG_Type.mode > langParent.MODE_CONVERT_INIT_LIST.Length)
                     {
-                        this.bOARD_CFG_Type.mode = 1;
+                        this.bOARD_CFG_Type.mode = UtilParam.MODE_CAN_UART;
                     }
 
                     if (this.bOARD_CFG_Type.mode < 1)
                     {
-                        this.bOARD_CFG_Type.mode = 1;
+                        this.bOARD_CFG_Type.mode = UtilParam.MODE_CAN_UART;
                         MessageBox.Show(langParent.Prompt_text_11);
                     }
                     else if (this.bOARD_CFG_Type.mode > langParent.MODE_CONVERT_INIT_LIST.Length)
                     {
-                        this.bOARD_CFG_Type.mode = 1;
+                        this.bOARD_CFG_Type.mode = UtilParam.MODE_CAN_UART;
                         MessageBox.Show(langParent.Prompt_text_11);
                     }
 
@@ -211,12 +204,12 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     if (this.bOARD_CFG_Type.dir < 1)
                     {
-                        this.bOARD_CFG_Type.dir = 1;
+                        this.bOARD_CFG_Type.dir = UtilParam.DIR_BIDIR;
                         MessageBox.Show(langParent.Prompt_text_12);
                     }
                     else if (this.bOARD_CFG_Type.dir > 3)
                     {
-                        this.bOARD_CFG_Type.dir = 1;
+                        this.bOARD_CFG_Type.dir = UtilParam.DIR_BIDIR;
                         MessageBox.Show(langParent.Prompt_text_12);
                     }
 
@@ -241,14 +234,14 @@ namespace CANFDCOM_Pro.Write_Demo
                         cb_convert_can_info2_com.Checked = false;
                     }
 
-                    num_convert_start_offset.Value = (short)this.bOARD_CFG_Type.id_to_uart_offset;
+                    num_convert_start_offset.Value = this.bOARD_CFG_Type.id_to_uart_offset;
 
                     if (this.bOARD_CFG_Type.id_to_uart_len == 0)
                     {
                         this.bOARD_CFG_Type.id_to_uart_len = 1;
                     }
 
-                    num_convert_length.Value = (short)this.bOARD_CFG_Type.id_to_uart_len;
+                    num_convert_length.Value = this.bOARD_CFG_Type.id_to_uart_len;
 
                     cmb_can_protocol.SelectedIndex = (this.bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[7]) ==
                                                      UtilParam.BIT_GET[7]
@@ -261,48 +254,32 @@ namespace CANFDCOM_Pro.Write_Demo
                                                             UtilParam.BIT_GET[4]
                         ? 1
                         : 0;
-                    cmb_can_brs.SelectedIndex = (int)this.bOARD_CFG_Type.can0.brs;
-                    cmb_can_tx_ft.SelectedIndex = (int)this.bOARD_CFG_Type.can0.frame_type;
+                    cmb_can_brs.SelectedIndex = this.bOARD_CFG_Type.can0.brs;
+                    cmb_can_tx_ft.SelectedIndex = this.bOARD_CFG_Type.can0.frame_type;
                     cmb_can_canid.Text = Convert.ToString(this.bOARD_CFG_Type.can0.id, 16);
-                    byte usbData0 = 0;
-                    usbData0 = (byte)Util.set_bit(usbData0, 1,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[4]) == UtilParam.BIT_GET[4] ? 1 : 0) !=
-                        0);
-                    usbData0 = (byte)Util.set_bit(usbData0, 2,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[5]) == UtilParam.BIT_GET[5] ? 1 : 0) !=
-                        0);
-                    usbData0 = (byte)Util.set_bit(usbData0, 3,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[6]) == UtilParam.BIT_GET[6] ? 1 : 0) !=
-                        0);
-                    usbData0 = (byte)Util.set_bit(usbData0, 4,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[7]) == UtilParam.BIT_GET[7] ? 1 : 0) !=
-                        0);
-                    Byte[] byte_usbData0 = new byte[2];
-                    byte_usbData0[0] = usbData0; //低字节
-                    int baud_arb_index = BitConverter.ToUInt16(byte_usbData0, 0);
+                    byte baud_arb_bits = 0;
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 1, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[4]) == UtilParam.BIT_GET[4]);
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 2, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[5]) == UtilParam.BIT_GET[5]);
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 3, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[6]) == UtilParam.BIT_GET[6]);
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 4, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[7]) == UtilParam.BIT_GET[7]);
+                    Byte[] baud_index_bytes = new byte[2];
+                    baud_index_bytes[0] = baud_arb_bits; //低字节
+                    int baud_arb_index = BitConverter.ToUInt16(baud_index_bytes, 0);
                     if (baud_arb_index > 14)
                     {
                         baud_arb_index = 0;
                     }
 
                     cmb_can_arb_baud.SelectedIndex = baud_arb_index;
-                    byte usbData1 = 0;
+                    byte baud_data_bits = 0;
 
-                    byte_usbData0 = new byte[2];
-                    usbData1 = (byte)Util.set_bit(usbData1, 1,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[0]) == UtilParam.BIT_GET[0] ? 1 : 0) !=
-                        0);
-                    usbData1 = (byte)Util.set_bit(usbData1, 2,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[1]) == UtilParam.BIT_GET[1] ? 1 : 0) !=
-                        0);
-                    usbData1 = (byte)Util.set_bit(usbData1, 3,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[2]) == UtilParam.BIT_GET[2] ? 1 : 0) !=
-                        0);
-                    usbData1 = (byte)Util.set_bit(usbData1, 4,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3] ? 1 : 0) !=
-                        0);
-                    byte_usbData0[0] = usbData1; //低字节
-                    int baud_data_index = BitConverter.ToUInt16(byte_usbData0, 0);
+                    baud_index_bytes = new byte[2];
+                    baud_data_bits = Util.set_bit(baud_data_bits, 1, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[0]) == UtilParam.BIT_GET[0]);
+                    baud_data_bits = Util.set_bit(baud_data_bits, 2, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[1]) == UtilParam.BIT_GET[1]);
+                    baud_data_bits = Util.set_bit(baud_data_bits, 3, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[2]) == UtilParam.BIT_GET[2]);
+                    baud_data_bits = Util.set_bit(baud_data_bits, 4, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3]);
+                    baud_index_bytes[0] = baud_data_bits; //低字节
+                    int baud_data_index = BitConverter.ToUInt16(baud_index_bytes, 0);
                     if (baud_data_index >= UtilParam.DATA_BAUD_INT_ARR.Length)
                     {
                         baud_data_index = 0;
@@ -315,7 +292,7 @@ namespace CANFDCOM_Pro.Write_Demo
 
 
 
-                    int[] are_valid = new int[0];
+                    int[] are_valid;
                     cb_can_filter_enable.Checked = (this.bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[3]) ==
                                                    UtilParam.BIT_GET[3]
                         ? true
@@ -343,10 +320,6 @@ namespace CANFDCOM_Pro.Write_Demo
                         }
 
                         tmp_filter_id_s = Convert.ToString(this.bOARD_CFG_Type.can0.filter[i].id, 16).ToUpper();
-                        if ((tmp_filter_id_s.Length % 2) != 0)
-                        {
-                            tmp_filter_id_s = tmp_filter_id_s ?? "";
-                        }
 
                         if (are_valid[1] == 0)
                         {
@@ -360,15 +333,9 @@ namespace CANFDCOM_Pro.Write_Demo
                         dgv_can_filters.Rows[rows_index].Cells[2].Value = "0x" + tmp_filter_id_s;
 
                         UInt32 mask_tmp = this.bOARD_CFG_Type.can0.filter[i].en_frametype_maskid;
-                        UInt32 tmp_filter_mask = (UInt32)Util.SetBitValueU(mask_tmp, 30, false);
-                        tmp_filter_mask = (UInt32)Util.SetBitValueU(tmp_filter_mask, 31, false);
-                        long tmp_mask_id = tmp_filter_mask;
-                        var aa = Convert.ToString(tmp_mask_id, 16);
-                        tmp_filter_id_s = Convert.ToString(tmp_mask_id, 16).ToUpper();
-                        if ((tmp_filter_id_s.Length % 2) != 0)
-                        {
-                            tmp_filter_id_s = tmp_filter_id_s ?? "";
-                        }
+                        UInt32 tmp_filter_mask = Util.SetBitValueU(mask_tmp, 30, false);
+                        tmp_filter_mask = Util.SetBitValueU(tmp_filter_mask, 31, false);
+                        tmp_filter_id_s = Convert.ToString(tmp_filter_mask, 16).ToUpper();
 
                         if (are_valid[1] == 0)
                         {
@@ -402,7 +369,7 @@ namespace CANFDCOM_Pro.Write_Demo
 
         private void btn_import_set_info_Click(object sender, EventArgs e)
         {
-            if (UtilParam.conStatus == 0)
+            if (UtilParam.conStatus == UtilParam.connectSt.close)
             {
                 this.Invoke(new Action(() =>
                 {
@@ -463,7 +430,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     String line;
                     while ((line = sr.ReadLine()) != null)
                     {
-                        config_st += line.ToString();
+                        config_st += line;
                     }
 
                     //读取完之后，关闭txt
@@ -504,22 +471,19 @@ namespace CANFDCOM_Pro.Write_Demo
 
             lb_status.Text = langParent.Prompt_text_31;
 
-            this.bOARD_CFG_Type = (BOARD_CFG_Type)this.bOARD_CFG_Type.Desserialize(byte_file_info);
+            this.bOARD_CFG_Type = this.bOARD_CFG_Type.Desserialize(byte_file_info);
 
 
             this.Invoke(new Action(() =>
             {
-                if (UtilParam.conStatus == 1)
+                if (UtilParam.conStatus == UtilParam.connectSt.open)
                 {
                     if (this.bOARD_CFG_Type.uart.stopbits > 3)
                     {
                         this.bOARD_CFG_Type.uart.stopbits = 1;
                     }
 
-                    if (this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_NONE || this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_EVEN || this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_ODD)
-                    {
-                    }
-                    else
+                    if (!(this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_NONE || this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_EVEN || this.bOARD_CFG_Type.uart.parity == UtilParam.PARITY_ODD))
                     {
                         this.bOARD_CFG_Type.uart.parity = UtilParam.PARITY_NONE;
                     }
@@ -545,22 +509,22 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     if (this.bOARD_CFG_Type.mode > langParent.MODE_CONVERT_INIT_LIST.Length)
                     {
-                        this.bOARD_CFG_Type.mode = 1;
+                        this.bOARD_CFG_Type.mode = UtilParam.MODE_CAN_UART;
                     }
 
                     if (this.bOARD_CFG_Type.dir > 3)
                     {
-                        this.bOARD_CFG_Type.dir = 1;
+                        this.bOARD_CFG_Type.dir = UtilParam.DIR_BIDIR;
                     }
 
                     if (this.bOARD_CFG_Type.mode < 1)
                     {
-                        this.bOARD_CFG_Type.mode = 1;
+                        this.bOARD_CFG_Type.mode = UtilParam.MODE_CAN_UART;
                         MessageBox.Show(langParent.Prompt_text_11);
                     }
                     else if (this.bOARD_CFG_Type.mode > langParent.MODE_CONVERT_INIT_LIST.Length)
                     {
-                        this.bOARD_CFG_Type.mode = 1;
+                        this.bOARD_CFG_Type.mode = UtilParam.MODE_CAN_UART;
                         MessageBox.Show(langParent.Prompt_text_11);
                     }
 
@@ -568,12 +532,12 @@ namespace CANFDCOM_Pro.Write_Demo
 
                     if (this.bOARD_CFG_Type.dir < 1)
                     {
-                        this.bOARD_CFG_Type.dir = 1;
+                        this.bOARD_CFG_Type.dir = UtilParam.DIR_BIDIR;
                         MessageBox.Show(langParent.Prompt_text_12);
                     }
                     else if (this.bOARD_CFG_Type.dir > 3)
                     {
-                        this.bOARD_CFG_Type.dir = 1;
+                        this.bOARD_CFG_Type.dir = UtilParam.DIR_BIDIR;
                         MessageBox.Show(langParent.Prompt_text_12);
                     }
 
@@ -597,14 +561,14 @@ namespace CANFDCOM_Pro.Write_Demo
                         cb_convert_can_info2_com.Checked = false;
                     }
 
-                    num_convert_start_offset.Value = (short)this.bOARD_CFG_Type.id_to_uart_offset;
+                    num_convert_start_offset.Value = this.bOARD_CFG_Type.id_to_uart_offset;
 
                     if (this.bOARD_CFG_Type.id_to_uart_len == 0)
                     {
                         this.bOARD_CFG_Type.id_to_uart_len = 1;
                     }
 
-                    num_convert_length.Value = (short)this.bOARD_CFG_Type.id_to_uart_len;
+                    num_convert_length.Value = this.bOARD_CFG_Type.id_to_uart_len;
 
                     cmb_can_protocol.SelectedIndex = (this.bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[7]) ==
                                                      UtilParam.BIT_GET[7]
@@ -617,48 +581,32 @@ namespace CANFDCOM_Pro.Write_Demo
                                                             UtilParam.BIT_GET[4]
                         ? 1
                         : 0;
-                    cmb_can_brs.SelectedIndex = (int)this.bOARD_CFG_Type.can0.brs;
-                    cmb_can_tx_ft.SelectedIndex = (int)this.bOARD_CFG_Type.can0.frame_type;
+                    cmb_can_brs.SelectedIndex = this.bOARD_CFG_Type.can0.brs;
+                    cmb_can_tx_ft.SelectedIndex = this.bOARD_CFG_Type.can0.frame_type;
                     cmb_can_canid.Text = Convert.ToString(this.bOARD_CFG_Type.can0.id, 16);
-                    byte usbData0 = 0;
-                    usbData0 = (byte)Util.set_bit(usbData0, 1,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[4]) == UtilParam.BIT_GET[4] ? 1 : 0) !=
-                        0);
-                    usbData0 = (byte)Util.set_bit(usbData0, 2,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[5]) == UtilParam.BIT_GET[5] ? 1 : 0) !=
-                        0);
-                    usbData0 = (byte)Util.set_bit(usbData0, 3,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[6]) == UtilParam.BIT_GET[6] ? 1 : 0) !=
-                        0);
-                    usbData0 = (byte)Util.set_bit(usbData0, 4,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[7]) == UtilParam.BIT_GET[7] ? 1 : 0) !=
-                        0);
-                    Byte[] byte_usbData0 = new byte[2];
-                    byte_usbData0[0] = usbData0; //低字节
-                    int baud_arb_index = BitConverter.ToUInt16(byte_usbData0, 0);
+                    byte baud_arb_bits = 0;
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 1, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[4]) == UtilParam.BIT_GET[4]);
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 2, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[5]) == UtilParam.BIT_GET[5]);
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 3, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[6]) == UtilParam.BIT_GET[6]);
+                    baud_arb_bits = Util.set_bit(baud_arb_bits, 4, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[7]) == UtilParam.BIT_GET[7]);
+                    Byte[] baud_index_bytes = new byte[2];
+                    baud_index_bytes[0] = baud_arb_bits; //低字节
+                    int baud_arb_index = BitConverter.ToUInt16(baud_index_bytes, 0);
                     if (baud_arb_index > 14)
                     {
                         baud_arb_index = 0;
                     }
 
                     cmb_can_arb_baud.SelectedIndex = baud_arb_index;
-                    byte usbData1 = 0;
+                    byte baud_data_bits = 0;
 
-                    byte_usbData0 = new byte[2];
-                    usbData1 = (byte)Util.set_bit(usbData1, 1,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[0]) == UtilParam.BIT_GET[0] ? 1 : 0) !=
-                        0);
-                    usbData1 = (byte)Util.set_bit(usbData1, 2,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[1]) == UtilParam.BIT_GET[1] ? 1 : 0) !=
-                        0);
-                    usbData1 = (byte)Util.set_bit(usbData1, 3,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[2]) == UtilParam.BIT_GET[2] ? 1 : 0) !=
-                        0);
-                    usbData1 = (byte)Util.set_bit(usbData1, 4,
-                        ((this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3] ? 1 : 0) !=
-                        0);
-                    byte_usbData0[0] = usbData1; //低字节
-                    int baud_data_index = BitConverter.ToUInt16(byte_usbData0, 0);
+                    baud_index_bytes = new byte[2];
+                    baud_data_bits = Util.set_bit(baud_data_bits, 1, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[0]) == UtilParam.BIT_GET[0]);
+                    baud_data_bits = Util.set_bit(baud_data_bits, 2, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[1]) == UtilParam.BIT_GET[1]);
+                    baud_data_bits = Util.set_bit(baud_data_bits, 3, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[2]) == UtilParam.BIT_GET[2]);
+                    baud_data_bits = Util.set_bit(baud_data_bits, 4, (this.bOARD_CFG_Type.can0.baud.arbit_data & UtilParam.BIT_GET[3]) == UtilParam.BIT_GET[3]);
+                    baud_index_bytes[0] = baud_data_bits; //低字节
+                    int baud_data_index = BitConverter.ToUInt16(baud_index_bytes, 0);
                     if (baud_data_index >= UtilParam.DATA_BAUD_INT_ARR.Length)
                     {
                         baud_data_index = 0;
@@ -670,7 +618,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     getCustBaud(0, 0);
 
 
-                    int[] are_valid = new int[0];
+                    int[] are_valid;
                     cb_can_filter_enable.Checked = (this.bOARD_CFG_Type.cantype_filter & UtilParam.BIT_GET[3]) ==
                                                    UtilParam.BIT_GET[3]
                         ? true
@@ -694,21 +642,10 @@ namespace CANFDCOM_Pro.Write_Demo
                         }
                         else
                         {
-                            if (UtilParam.langCur == 1)
-                            {
-                                dgv_can_filters.Rows[rows_index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[1];
-                            }
-                            else
-                            {
-                                dgv_can_filters.Rows[rows_index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[1];
-                            }
+                            dgv_can_filters.Rows[rows_index].Cells[1].Value = langParent.CAN_TX_FT_INIT_LIST[1];
                         }
 
                         tmp_filter_id_s = Convert.ToString(this.bOARD_CFG_Type.can0.filter[i].id, 16).ToUpper();
-                        if ((tmp_filter_id_s.Length % 2) != 0)
-                        {
-                            tmp_filter_id_s = tmp_filter_id_s ?? "";
-                        }
 
                         if (are_valid[1] == 0)
                         {
@@ -722,15 +659,9 @@ namespace CANFDCOM_Pro.Write_Demo
                         dgv_can_filters.Rows[rows_index].Cells[2].Value = "0x" + tmp_filter_id_s;
 
                         UInt32 mask_tmp = this.bOARD_CFG_Type.can0.filter[i].en_frametype_maskid;
-                        UInt32 tmp_filter_mask = (UInt32)Util.SetBitValueU(mask_tmp, 30, false);
-                        tmp_filter_mask = (UInt32)Util.SetBitValueU(tmp_filter_mask, 31, false);
-                        long tmp_mask_id = tmp_filter_mask;
-                        var aa = Convert.ToString(tmp_mask_id, 16);
-                        tmp_filter_id_s = Convert.ToString(tmp_mask_id, 16).ToUpper();
-                        if ((tmp_filter_id_s.Length % 2) != 0)
-                        {
-                            tmp_filter_id_s = tmp_filter_id_s ?? "";
-                        }
+                        UInt32 tmp_filter_mask = Util.SetBitValueU(mask_tmp, 30, false);
+                        tmp_filter_mask = Util.SetBitValueU(tmp_filter_mask, 31, false);
+                        tmp_filter_id_s = Convert.ToString(tmp_filter_mask, 16).ToUpper();
 
                         if (are_valid[1] == 0)
                         {
@@ -798,18 +729,9 @@ namespace CANFDCOM_Pro.Write_Demo
         {
 
 
-            if (UtilParam.conStatus == 0)
+            if (UtilParam.conStatus == UtilParam.connectSt.close)
             {
-                
-                if (UtilParam.langCur == 1)
-                {
-                    MessageBox.Show(langParent.Prompt_text_33);
-                        
-                }
-                else
-                {
-                    MessageBox.Show(langParent.Prompt_text_33);
-                }
+                MessageBox.Show(langParent.Prompt_text_33);
                 
                 return;
             }

@@ -314,14 +314,13 @@ namespace CANFDCOM_Pro.Write_Demo
                 //读取配置
                 string d_url = "C:\\dalvavik\\canfd_com_set.txt";
                 
-                if (!Directory.Exists("C:\\dalvavik"))
+                if (!Directory.Exists(UtilParam.Local_Connection_Information_Folder))
                 {
-                    Directory.CreateDirectory("C:\\dalvavik");
+                    Directory.CreateDirectory(UtilParam.Local_Connection_Information_Folder);
                 }
                 if (!File.Exists(d_url))
                 {
                     FileStream fs1 = new FileStream(d_url, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                    StreamWriter sw1 = new StreamWriter(fs1);//创建写入文件
                     fs1.Flush();
                     fs1.Close();
                 }
@@ -334,10 +333,8 @@ namespace CANFDCOM_Pro.Write_Demo
                     string line;
                     while ((line = sr1.ReadLine()) != null)
                     {
-                        key1 = line.ToString();
+                        key1 = line;
 
-                        string key2 = key1.ToString();
-                        key2.Substring(0, key2.IndexOf(":"));
                         conInfo.Add(key1.Substring(0, key1.IndexOf(":")), key1.Substring(key1.IndexOf(":") + 1, key1.Length - key1.IndexOf(":") - 1));
                     }
                     sr1.Close();
@@ -425,7 +422,6 @@ namespace CANFDCOM_Pro.Write_Demo
                     if (!File.Exists(d_url))
                     {
                         FileStream fs1 = new FileStream(d_url, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                        StreamWriter sw1 = new StreamWriter(fs1);//创建写入文件
                         fs1.Flush();
                         fs1.Close();
                     }
@@ -437,7 +433,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         string line;
                         while ((line = sr1.ReadLine()) != null)
                         {
-                            key1 += line.ToString();
+                            key1 += line;
                         }
                         sr1.Close();
                     }
@@ -449,8 +445,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     for(int i = 0; i < str.Length; i++)
                     {
                         
-                        byte trs = Util.StrToHexByte(str[i])[0];
-                        saveSetTempBuf[i] = trs;
+                        saveSetTempBuf[i] = Util.StrToHexByte(str[i])[0];
                     }
                     UtilParam.saveSet = (SaveSet)Util.BytesToObject(saveSetTempBuf);
 
@@ -509,7 +504,7 @@ namespace CANFDCOM_Pro.Write_Demo
             {
                 if (con.GetType() == typeof(FlatCombox))
                 {
-                    temp_flatComboBox = (FlatCombox)(con);
+                    temp_flatComboBox = (FlatCombox)con;
                     temp_flatComboBox.Click += new System.EventHandler(flatCombox_DroppedDown);
                 }
                 combox_click_drow(con);
@@ -584,12 +579,8 @@ namespace CANFDCOM_Pro.Write_Demo
                 serial_.DiscardInBuffer();
 
                 this.btn_con.Text = langParent.btn_con_2;
-                if (UtilParam.langCur == 1)
-                {
-                    this.btn_con.Text = langParent.btn_con_2;
-                }
                 this.btn_con.BackColor = System.Drawing.Color.GreenYellow;
-                UtilParam.conStatus = 1;
+                UtilParam.conStatus = UtilParam.connectSt.open;
 
                 set_status_ctr(true);
 
@@ -606,9 +597,6 @@ namespace CANFDCOM_Pro.Write_Demo
                 this.Invoke(new Action(() => {
                     this.lb_status.Text = "";
                 this.lb_status.Text = langParent.Prompt_text_1;
-                if (UtilParam.langCur == 1) {
-                    this.lb_status.Text = langParent.Prompt_text_1;
-                }
                 this.lb_status.ForeColor = Color.Red;
                 }));
             }
@@ -631,7 +619,7 @@ namespace CANFDCOM_Pro.Write_Demo
                         serial_.Close();
                     }
 
-                    UtilParam.conStatus = 0;
+                    UtilParam.conStatus = UtilParam.connectSt.close;
                     int i = 0;
 
                     while (rev_thread != null)
@@ -655,7 +643,7 @@ namespace CANFDCOM_Pro.Write_Demo
                     {
                         this.btn_con.Text = langParent.btn_con;
                         this.btn_con.BackColor = System.Drawing.Color.Gainsboro;
-                        UtilParam.conStatus = 0;
+                        UtilParam.conStatus = UtilParam.connectSt.close;
                         set_status_ctr(false);
                         lb_status.Text = "";
                     }
@@ -802,14 +790,12 @@ namespace CANFDCOM_Pro.Write_Demo
                 can.filter[i] = can.filter[i + 1];
             }
             if (row_sa == 0) row_sa = 1;
-            long value_t = Util.SetBitValueU(can.filter[row_sa - 1].en_frametype_maskid, 31, false);
-            can.filter[row_sa - 1].en_frametype_maskid = (uint)value_t;
+            can.filter[row_sa - 1].en_frametype_maskid = Util.SetBitValueU(can.filter[row_sa - 1].en_frametype_maskid, 31, false);
             for (int i = 0; i < UtilParam.FILTER_NUM; i++)
             {
                 if (i >= row_sa)
                 {
-                    value_t = Util.SetBitValueU(can.filter[i].en_frametype_maskid, 31, false);
-                    can.filter[i].en_frametype_maskid = (uint)value_t;
+                    can.filter[i].en_frametype_maskid = Util.SetBitValueU(can.filter[i].en_frametype_maskid, 31, false);
                 }
             }
         }
