@@ -2,7 +2,7 @@
 """Stand-in for the CANFD-COM converter, which does not exist on this machine.
 
 It opens a pseudo-terminal, links its slave to LINK_PATH (default /dev/ttyUSB0) and
-answers the converter's serial protocol (DESIGN.md section 6) from a 184-byte
+answers the converter's serial protocol (as the form's code speaks it) from a 184-byte
 configuration store that starts as the factory template of default_param():
 
   config read     49 3B 00 iH iL 00 00 00 00 45 2E  -> 139-byte block i, CRC16 over data
