@@ -25,6 +25,7 @@ namespace CANFDCOM_Pro.Write_Demo
                 {
                     int index = row.Index;
                     int count = dgv_can_filters.RowCount;
+
                     if (txt_filter_id.Text.Equals(""))
                     {
                         txt_filter_id.Text = 0 + "";///调试需要
